@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using LorleTix.Data.ObjectModel;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
-using DevExpress.Utils.Serializing;
 using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
@@ -641,8 +640,8 @@ namespace LorleTixWifiController
 
         /// <summary>
         /// A right click without modifier keys stores the diagram position of the last hot-tracked
-        /// point in p, for use by the Add Notes item. Nothing is stored while the pit series is
-        /// empty.
+        /// point in p, for use by the Add Notes item, and opens that menu. Nothing is stored or
+        /// opened while the pit series is empty.
         /// </summary>
         private void chartControl1_MouseUp(object sender, MouseEventArgs e)
         {
@@ -655,6 +654,7 @@ namespace LorleTixWifiController
                 if (HitInfo.InDiagram)
                 { // Convert from screen to diagram coordinates.
                     p = Diagram.PointToDiagram(new Point(HitInfo.HitPoint.X, HitInfo.HitPoint.Y));
+                    popupMenuAnnotate.ShowPopup(chartControl1.PointToScreen(e.Location));
                 }
             }
         }
@@ -750,7 +750,7 @@ namespace LorleTixWifiController
                     // id. The same index i is then used on the other series, so this relies on
                     // every series holding one point per reading, in the same order as the pit
                     // series.
-                    for (var i = 0; i < Series_Cook_Temp.Points.Count - 1; i++)
+                    for (var i = 0; i < Series_Cook_Temp.Points.Count; i++)
                     {
                         // Tag is unboxed as int, so every pit point must carry an int tag, as
                         // PlotChartData and PlotChartDataPoint set.
