@@ -36,11 +36,8 @@ namespace System.Data.Objects
         public ObjectContext(EntityConnection connection, string defaultContainerName)
         {
             _connection = connection;
-            DefaultContainerName = defaultContainerName;
             ContextOptions = new ObjectContextOptions();
         }
-
-        public string DefaultContainerName { get; private set; }
 
         public ObjectContextOptions ContextOptions { get; private set; }
 
