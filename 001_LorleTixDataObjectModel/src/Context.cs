@@ -77,6 +77,7 @@ namespace LorleTix.Data.ObjectModel
     /// </summary>
     public enum RunningStateColor
     {
+        Grey = 0,
         Red = 1,
         Green = 3,
     }

@@ -11,33 +11,13 @@ namespace LorleTixWifiController
 {
     public partial class LorleTixWifiMainForm : DevExpress.XtraEditors.XtraForm
     {
-        private async void timerWebAvailable_Tick(object sender, EventArgs e)
-        {
-            // Ticks already queued when the form starts closing must not reconnect.
-            if (!closing)
-            {
-                LorleTixWifiController.SplashWindow.ShowSplashScreen(Context.AttemptConnectString, this);
-                barRestartStatus.Caption = Context.AttemptConnectString;
-
-                // Data collection is stopped before the stations are reloaded, so polling never
-                // runs against a half-loaded state.
-                await StopData();
-                await LoadStations();
-
-                SetRunningState(false);
-                // After the first attempt, retries run every 10 seconds until SetRunningState
-                // disables this timer.
-                timerWebAvailable.Interval = 10000;
-            }
-        }
-
         private void SetRunningState(bool start)
         {
-            // The state flips between RED and GREY on every call, whatever value is passed in.
-            if (Context.RunningState == RunningStateColor.RED)
-                Context.RunningState = RunningStateColor.GREY;
+            // The state flips between Red and Grey on every call, whatever value is passed in.
+            if (Context.RunningState == RunningStateColor.Red)
+                Context.RunningState = RunningStateColor.Grey;
             else
-                Context.RunningState = RunningStateColor.RED;
+                Context.RunningState = RunningStateColor.Red;
 
             // Exactly one of these two timers runs: the controller timer while the unit is
             // reachable, the availability timer while it is not.
@@ -92,7 +72,7 @@ namespace LorleTixWifiController
         }
         private async void barButtonItem3_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            await StopData();
+            StopCook();
         }
 
         private void timerActual_Tick(object sender, EventArgs e)
@@ -143,8 +123,8 @@ namespace LorleTixWifiController
 
         private async void btnUpdateSettings_Click(object sender, EventArgs e)
         {
-            await StopData();
-            await LoadStations();
+            StopCook();
+            await LoadData();
         }
 
         private void btnExcelExport_Click(object sender, EventArgs e)
@@ -309,7 +289,7 @@ namespace LorleTixWifiController
             timerAlarmFood3.Enabled = false;
 
             // The indicator is left grey while closing.
-            Context.RunningState = RunningStateColor.GREY;
+            Context.RunningState = RunningStateColor.Grey;
             sicRunningState.StateIndex = (int)Context.RunningState;
 
 

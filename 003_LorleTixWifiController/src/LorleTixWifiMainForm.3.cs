@@ -8,10 +8,8 @@ using LorleTix.Data.ObjectModel;
 using LorleTix.Data.Providers;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
-using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGauges.Core.Model;
-using DevExpress.XtraGauges.Win.Gauges.Linear;
 using HtmlAgilityPack;
 using DataHelper = LorleTix.Data.Providers.DataHelper;
 using Point = System.Drawing.Point;
@@ -422,71 +420,6 @@ namespace LorleTixWifiController
         private async void StartCookClick(object sender, EventArgs e)
         {
             await StartCookForm();
-        }
-
-        /// <summary>
-        /// The dialog is pre-filled with the controller's current setpoints, cook time and the
-        /// current cook's name and Guid.
-        /// </summary>
-        private async Task StartCookForm()
-        {
-            using (var startCookForm = new CookForm())
-            {
-                // int.Parse throws a FormatException if the controller returns anything other than
-                // an integer. It throws an ArgumentNullException for null.
-                startCookForm.Pit_Setpoint = int.Parse(Controller.GetSetpoint("Pit_Setpoint"));
-                startCookForm.Food1_Setpoint = int.Parse(Controller.GetSetpoint("Food1_Setpoint"));
-                startCookForm.Food2_Setpoint = int.Parse(Controller.GetSetpoint("Food2_Setpoint"));
-                startCookForm.Food3_Setpoint = int.Parse(Controller.GetSetpoint("Food3_Setpoint"));
-                int hours = int.Parse(Controller.GetCookTime("Hours"));
-                int minutes = int.Parse(Controller.GetCookTime("Minutes"));
-                // Only the hours and minutes of the cook time carry meaning; they are placed on
-                // today's date. For example, "5" and "30" become today at 05:30:00. An hour
-                // outside 0–23 or a minute outside 0–59 makes the DateTime constructor throw.
-                startCookForm.Cook_Time = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, hours, minutes, 0);
-
-                startCookForm.Cook_Name = Context.LorleTixCookData.CookName;
-                startCookForm.Cook_Guid = Context.LorleTixCookData.CookGuid;
-
-                // Nothing is sent to the controller and the cook data is left unchanged unless the
-                // dialog returns OK.
-                DialogResult result = startCookForm.ShowDialog();
-                if (result == DialogResult.OK)
-                {
-                    // The start time comes from the controller's own clock rather than the PC's,
-                    // so it lines up with the device's readings.
-                    DateTime startTime = await Controller.GetLorleTixCurrentTime();
-                    // Each new cook gets a fresh Guid. This keeps its data separate from the
-                    // previous cook's, even if the name is reused.
-                    Guid newGuid = DataHelper.CreateGUID();
-                    Context.LorleTixCookData.CookGuid = newGuid;
-                    Context.LorleTixCookData.CookName = startCookForm.Cook_Name;
-                    Context.LorleTixCookData.StartTime = startTime;
-
-                    StartButtonModel startButton = new StartButtonModel();
-                    startButton.Pit_Setpoint = startCookForm.Pit_Setpoint;
-                    startButton.Food1_Setpoint = startCookForm.Food1_Setpoint;
-                    startButton.Food2_Setpoint = startCookForm.Food2_Setpoint;
-                    startButton.Food3_Setpoint = startCookForm.Food3_Setpoint;
-                    startButton.Food3_Setpoint = startCookForm.Food3_Setpoint;
-                    startButton.Pit_Alarm = startCookForm.Pit_Alarm;
-                    startButton.Food1_Alarm = startCookForm.Food1_Alarm;
-                    startButton.Food2_Alarm = startCookForm.Food2_Alarm;
-                    startButton.Food3_Alarm = startCookForm.Food3_Alarm;
-                    startButton.CookTime = startCookForm.Cook_Time;
-                    startButton.Cook_Name = startCookForm.Cook_Name;
-
-                    // The save call takes a list, so the single start-button entry is wrapped in
-                    // one.
-                    List<StartButtonModel> startButtons = new List<StartButtonModel>();
-                    startButtons.Add(startButton);
-                    await Controller.SaveLorleTixStartButtons(startButtons);
-
-                    // The new setpoints, alarms and cook time are saved to the controller before
-                    // the new cook is started.
-                    await Controller.SetLorleTixStartNewCook();
-                }
-            }
         }
 
         #endregion

@@ -6,9 +6,7 @@ using System.Xml.Serialization;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Helpers;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
@@ -86,6 +84,7 @@ namespace LorleTixWifiController
                             using (ResizeableWaitDialog ss = new ResizeableWaitDialog("Please Wait", "Loading Data...", this))
                             {
                                 chartControlDx1.UpdateChart(true);
+                                chartControlDx1.UpdateChartAnnotations();
                             }
                             
                             break;
@@ -104,6 +103,7 @@ namespace LorleTixWifiController
                             using (ResizeableWaitDialog ss = new ResizeableWaitDialog("Please Wait", "Loading Data...", this))
                             {
                                 chartControlDx1.UpdateChart(true);
+                                chartControlDx1.UpdateChartAnnotations();
                             }
 
                             timerReconnect.Enabled = true;
@@ -142,13 +142,6 @@ namespace LorleTixWifiController
             SetRunningState(true);
             timerWebAvailable.Enabled = true;
         }
-
-        async private void timerReconnect_Tick(object sender, EventArgs e)
-        {
-            await LoadData();
-        }
-
-
 
     }
 

@@ -260,29 +260,6 @@ namespace LorleTixWifiController
         }
 
         /// <summary>
-        /// Sets webhost from the host type. Any host type other than Web or Http leaves webhost
-        /// unchanged.
-        /// </summary>
-        private async Task LoadData()
-        {
-
-            switch (Context.HostType)
-            {
-
-                case HostTypes.Web:
-                    webhost = true;
-                    await Task.FromResult(Context.DefaultHostName);
-                    break;
-                case HostTypes.Http:
-                    webhost = false;
-                    await Task.FromResult(Context.DefaultHostIPAddress);
-                    break; 
-                
-            }
-                                   
-                       
-        }
-        /// <summary>
         /// App settings load first, then the saved cooks and annotation series are rebound.
         /// Replacing DataSource refreshes any control bound to those binding sources.
         /// </summary>
@@ -291,22 +268,6 @@ namespace LorleTixWifiController
             Controller.GetAppSettings();
             lorleTixCooksBindingSource.DataSource = Controller.GetLorleTixCooks();            
             annotationSeriesBindingSource.DataSource = Controller.GetAnnotationSeries();
-        }
-
-        /// <summary>
-        /// LoadData runs before the service is created, and SetDegUnit runs after GetDbData, which
-        /// calls GetAppSettings. The splash shows for the whole sequence and closes only if every
-        /// step completes.
-        /// </summary>
-        private async void Form1_Load(object sender, EventArgs e)
-        {
-            SplashScreenManager.ShowForm(typeof(DevExpress.XtraSplashScreen.LorleTixWifiSplash));
-            await LoadData();
-            wcfService = new LorleTixWifiService();            
-            GetDbData();
-            SetDegUnit();
-            SplashScreenManager.CloseForm();
-            
         }
 
         /// <summary>
@@ -364,7 +325,7 @@ namespace LorleTixWifiController
         }
 
         /// <summary>
-        /// Only state indices 3 and 1 respond to a click: 3 sets Stopped and 1 sets Running, and
+        /// Only state indices 3 and 1 respond to a click: 3 sets Red and 1 sets Green, and
         /// any other index is left alone. The index is always written back from the enum value, so
         /// the indicator and Context.RunningState agree.
         /// </summary>
@@ -372,182 +333,16 @@ namespace LorleTixWifiController
         {
             if (sicRunningState.StateIndex == 3)
             {
-                Context.RunningState = RunningStateColor.Stopped;
+                Context.RunningState = RunningStateColor.Red;
                 sicRunningState.StateIndex = (int)Context.RunningState;
             }
             else if (sicRunningState.StateIndex == 1)
             {
-                Context.RunningState = RunningStateColor.Running;
+                Context.RunningState = RunningStateColor.Green;
                 sicRunningState.StateIndex = (int)Context.RunningState;
             }
             
            
-        }
-
-        async private void timerController_Tick(object sender, EventArgs e)
-        {
-            // Ticks are skipped while the device is marked unavailable or a request is still
-            // pending. This guard and the flag set on the next line allow only one poll in flight
-            // at a time.
-            if (Context.LorleTixWebAvailable && Context.WebWaitingRequest == false)
-            {
-                Context.WebWaitingRequest = true;
-                timerController.Enabled = false;
-                timerController.Stop();
-                // The request runs on a pool thread so the UI stays responsive. The timer stays
-                // stopped and WebWaitingRequest stays set until the response is handled, so slow
-                // replies never stack up into overlapping polls.
-                Context.LorleTixCookData = await Task.Run(() => wcfService.GetLiveDataFast(Context.CyberQURI));
-                // Availability is checked again after the await, because it can change while the
-                // request is in flight. In that case the handler returns with the timer disabled
-                // and no readouts or chart points updated.
-                if (!Context.LorleTixWebAvailable)
-                {
-                    timerController.Enabled = false;     
-                    return;
-                }
-
-                UpdateLorleTixActual();
-                timerController.Enabled = true;
-                timerController.Start();
-
-                // Timer_Curr is normalised to int, with 0 on a failed read, before it feeds the
-                // chart x value below.
-                Context.LorleTixCookData.Timer_Curr = DataHelper.SafeReadObject<int>(Context.LorleTixCookData.Timer_Curr, 0);
-                // The x value is Timer_Curr / 60.0 rounded to two places, so 125 gives 2.0833 and
-                // then 2.08. The 60.0 forces floating-point division; with an int 60, 125 would
-                // give 2. All four series use the same x value so their points line up.
-                Controller.TryAddOrUpdateAsync(chartControlDx1.ChartSeriesPit, new ArgumentEventHandler(Controller.TryAddPitPointToChart), Context.LorleTixCookData.Pit_Temp, Math.Round(DataHelper.SafeReadObject<double>(Context.LorleTixCookData.Timer_Curr / 60.0, 0.0), 2));
-                Controller.TryAddOrUpdateAsync(chartControlDx1.ChartSeriesFood1, new ArgumentEventHandler(Controller.TryAddFood1PointToChart), Context.LorleTixCookData.Food1_Temp, Math.Round(DataHelper.SafeReadObject<double>(Context.LorleTixCookData.Timer_Curr / 60.0, 0.0), 2));
-                Controller.TryAddOrUpdateAsync(chartControlDx1.ChartSeriesFood2, new ArgumentEventHandler(Controller.TryAddFood2PointToChart), Context.LorleTixCookData.Food2_Temp, Math.Round(DataHelper.SafeReadObject<double>(Context.LorleTixCookData.Timer_Curr / 60.0, 0.0), 2));
-                Controller.TryAddOrUpdateAsync(chartControlDx1.ChartSeriesFood3, new ArgumentEventHandler(Controller.TryAddFood3PointToChart), Context.LorleTixCookData.Food3_Temp, Math.Round(DataHelper.SafeReadObject<double>(Context.LorleTixCookData.Timer_Curr / 60.0, 0.0), 2));
-                Context.WebWaitingRequest = false;
-            }
-
-
-        }
-
-        async private void btnStartCook_Click(object sender, EventArgs e)
-        {
-            // A running stopwatch is stopped before any start attempt, even when the device turns
-            // out to be unavailable and no cook starts.
-            if (Context.stopwatch.IsRunning == true)
-            {
-                Context.stopwatch.Stop();
-            }
-            if (Context.LorleTixWebAvailable && Context.LorleTixWebAvailable && Context.WebWaitingRequest == false) 
-            {
-                
-                //StartCook command
-                bool retBool = await Task.Run(() => wcfService.SetCookStart(Context.CyberQURI));                
-
-                // When the device rejects the start, no state is reset and no timers are enabled.
-                // Only WebWaitingRequest is cleared below.
-                if (retBool)
-                {
-                    // A successful start replaces the selected cook and its data with fresh
-                    // objects, clears annotations and chart series, zeroes the setpoints and
-                    // reloads the cook list before the new cook is saved.
-                    Context.SelectedLorleTixCook = new DataContracts.LorleTixCook();
-                    Context.LorleTixCookData = new DataContracts.LorleTixCookData();
-                    Context.LorleTixCookData = await Task.Run(() => wcfService.GetLiveData(Context.CyberQURI));
-                    Context.Annotations.Clear();
-                    chartControlDx1.GetSeriesSetUp();
-                    Context.Pit_Setpoint = 0;
-                    Context.Food1_Setpoint = 0;
-                    Context.Food2_Setpoint = 0;
-                    Context.Food3_Setpoint = 0;
-                    lorleTixCooksBindingSource.DataSource = Controller.GetLorleTixCooks();
-
-                    Context.IsCookInitialized = false;
-
-
-                    //Save Cook
-                    await Task.Run(() => Controller.TryAddOrUpdateAsync(Context.LorleTixCookData));
-                    // This is raised after the cook is saved and held until the end of this
-                    // handler, so timerController_Tick skips its poll while metadata is fetched
-                    // and the setpoint editors are rewritten.
-                    Context.WebWaitingRequest = true;
-                    //Get and Save Metadata
-                    await Task.Run(async () => {
-                        Context.CookMetaData = await wcfService.GetCookMetaAsync(Context.CyberQURI);
-                        await Controller.TryAddOrUpdateAsync(Context.CookMetaData);
-                    }
-                        );
-                    
-
-                    //Sync the UI setpoints to the LorleTix Wifi
-                    Context.CookMetaData.Pit_Setpoint = Context.CookMetaData.Pit_Setpoint ?? 0;
-                    Context.CookMetaData.Food1_Setpoint = Context.CookMetaData.Food1_Setpoint ?? 0;
-                    Context.CookMetaData.Food2_Setpoint = Context.CookMetaData.Food2_Setpoint ?? 0;
-                    Context.CookMetaData.Food3_Setpoint = Context.CookMetaData.Food3_Setpoint ?? 0;
-
-                    
-                    // Allowing null input lets each editor hold an empty value while it is cleared
-                    // on the following lines.
-                    this.txtPit_Setpoint.Properties.AllowNullInput = DefaultBoolean.True;
-                    this.txtFood1_Setpoint.Properties.AllowNullInput = DefaultBoolean.True;
-                    this.txtFood2_Setpoint.Properties.AllowNullInput = DefaultBoolean.True;
-                    this.txtFood3_Setpoint.Properties.AllowNullInput = DefaultBoolean.True;
-                    txtPit_Setpoint.Text = string.Empty;
-                    txtFood1_Setpoint.Text = string.Empty;
-                    txtFood2_Setpoint.Text = string.Empty;
-                    txtFood3_Setpoint.Text = string.Empty;
-                    // Update repaints each editor at once, so the emptied text is drawn before the
-                    // new setpoints are written below.
-                    txtPit_Setpoint.Update();
-                    txtFood1_Setpoint.Update();
-                    txtFood2_Setpoint.Update();
-                    txtFood3_Setpoint.Update();
-                    txtPit_Setpoint.Text = ((decimal)Context.CookMetaData.Pit_Setpoint).ToString();
-                    txtFood1_Setpoint.Text = ((decimal)Context.CookMetaData.Food1_Setpoint).ToString();
-                    txtFood2_Setpoint.Text = ((decimal)Context.CookMetaData.Food2_Setpoint).ToString();
-                    txtFood3_Setpoint.Text = ((decimal)Context.CookMetaData.Food3_Setpoint).ToString();
-
-                    // The SafeReadObject assignments on the next four lines replace these values.
-                    // Their -1.0 fallback is used only if that read cannot produce a double.
-                    Context.Pit_Setpoint = (double)Context.CookMetaData.Pit_Setpoint;
-                    Context.Food1_Setpoint = (double)Context.CookMetaData.Food1_Setpoint;
-                    Context.Food2_Setpoint = (double)Context.CookMetaData.Food2_Setpoint;
-                    Context.Food3_Setpoint = (double)Context.CookMetaData.Food3_Setpoint;
-                    Context.Pit_Setpoint = DataHelper.SafeReadObject<double>(Context.CookMetaData.Pit_Setpoint, -1.0);
-                    Context.Food1_Setpoint = DataHelper.SafeReadObject<double>(Context.CookMetaData.Food1_Setpoint, -1.0);
-                    Context.Food2_Setpoint = DataHelper.SafeReadObject<double>(Context.CookMetaData.Food2_Setpoint, -1.0);
-                    Context.Food3_Setpoint = DataHelper.SafeReadObject<double>(Context.CookMetaData.Food3_Setpoint, -1.0);
-
-                    txtTimer_Curr.Text = "0";
-
-                    // The application's degree unit is copied to the cook and then to its data, in
-                    // that order, so both hold the same value before the editors are reformatted.
-                    Context.LorleTixCook.Deg_Units = Context.Deg_Units;
-                    Context.LorleTixCookData.Deg_Units = Context.LorleTixCook.Deg_Units;
-                    SetDegUnit();
-                    
-
-                    UpdateLorleTixActual();
-
-                    // Graph, readout and alarm timers are enabled only after a successful start.
-                    // StopCook disables the alarm timers again.
-                    timerUpdateGraph.Enabled = true;
-                    timerActual.Enabled = true;
-                    Controller.GetAppSettingsDescription("Deg_Units", false);
-                    timerAlarmPit.Enabled = true;
-                    timerAlarmFood1.Enabled = true;
-                    timerAlarmFood2.Enabled = true;
-                    timerAlarmFood3.Enabled = true;
-
-                    // Music is offered only when enabled. StartCookForm repeats the check, so
-                    // calling it with the option off does nothing.
-                    if (Context.ZunePlayerEnabled)
-                    { await StartCookForm(); }
-                 
-                }
-                // This is reached whether or not the start succeeded, letting timerController_Tick
-                // poll again.
-                Context.WebWaitingRequest = false;
-
-            }
-
         }
 
         /// <summary>
@@ -565,9 +360,6 @@ namespace LorleTixWifiController
             timerAlarmFood1.Enabled = false;
             timerAlarmFood2.Enabled = false;
             timerAlarmFood3.Enabled = false;
-            // Marking the device unavailable makes timerController_Tick, btnStartCook_Click and
-            // iStartRestart_ItemClick all skip their requests, even if a timer fires after this
-            // point.
             Context.LorleTixWebAvailable = false;
             // Clearing the flag keeps a request cut off mid-flight from blocking polling for the
             // next cook.
@@ -577,96 +369,9 @@ namespace LorleTixWifiController
             btnStopCook.Enabled = false;
             btnStartCook.Enabled = true;
 
-            Context.RunningState = RunningStateColor.Stopped;
+            Context.RunningState = RunningStateColor.Red;
             sicRunningState.StateIndex = (int)Context.RunningState;
 
         }
-
-        /// <summary>
-        /// Asks for a music file and plays it only if it opens as a WAV file. Cancelling the
-        /// dialog, or picking a file that WaveFileReader cannot read, plays nothing.
-        /// </summary>
-        async private Task StartCookForm()
-        {
-            if (Context.ZunePlayerEnabled)
-            {
-                OpenFileDialog myFile = new OpenFileDialog();
-                myFile.InitialDirectory = Context.DeviceMusicPath;
-                myFile.FilterIndex = 1;
-                myFile.Multiselect = false;
-                if (myFile.ShowDialog() == DialogResult.OK)
-                {
-                    fileName = myFile.SafeFileName;
-                    string test = myFile.FileName;
-
-                    bool isWave = true;
-                    NAudio.Wave.WaveStream stream = null;
-                    // WaveFileReader's constructor is the only format test. Any exception it
-                    // throws, whatever the cause, marks the file as not WAV.
-                    try
-                    {
-                        stream = new NAudio.Wave.WaveFileReader(@test);
-                    }
-                    catch (Exception)
-                    {
-
-                        isWave = false;
-                    }
-
-
-                    if (isWave)
-                    {
-                        // Bounds from 0 to 3 inclusive give up to four tries. The loop breaks on
-                        // the first Play that does not throw, and a throw on the last try is
-                        // swallowed.
-                        for (int attempt = 0; attempt <= 3; attempt++)
-                        {
-                            try
-                            {
-                                // A new WaveOut and reader are created on every try instead of
-                                // reusing the objects from the previous attempt.
-                                this.wavePlayer = new NAudio.Wave.WaveOut();
-                                file = new NAudio.Wave.AudioFileReader(myFile.FileName);
-                                wavePlayer.Init(file);
-
-                                wavePlayer.Play();
-                                break;
-                            }
-                            catch
-                            {
-                                wavePlayer.Stop();
-                            }
-                        }
-                    }
-
-                }
-                else
-                {
-                    return;
-                }
-
-            }
-        }
-
-       /// <summary>
-       /// The restart is sent only while the device is marked available. The status caption changes
-       /// only after the restart call returns.
-       /// </summary>
-       async private void iStartRestart_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
-        {
-            if (Context.LorleTixWebAvailable)
-            {
-                await Task.Run(() => wcfService.SetCookRestart(Context.DefaultHostName));
-                barRestartStatus.Caption = "Restarting LorleTix";
-            }
-            else
-            {
-                barRestartStatus.Caption = "LorleTix Not Available";
-            }
-
-
-        }
-
-
 }
 }

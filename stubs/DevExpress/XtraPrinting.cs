@@ -1,0 +1,23 @@
+// Stand-in for the DevExpress WinForms suite (commercial, not on NuGet): the export options
+// (DevExpress.XtraPrinting) the grid export takes.
+namespace DevExpress.XtraPrinting
+{
+    public enum TextExportMode
+    {
+        Value,
+        Text
+    }
+
+    public enum XlsExportMode
+    {
+        SingleFile,
+        SingleFilePageByPage
+    }
+
+    public partial class XlsExportOptions
+    {
+        public TextExportMode TextExportMode { get; set; }
+        public XlsExportMode ExportMode { get; set; }
+        public bool ShowGridLines { get; set; }
+    }
+}
