@@ -1,5 +1,6 @@
 // Stand-in for the DevExpress WinForms suite (commercial, not on NuGet): the panel and layout members
-// only the chart and gauge user controls' designers set (border style, appearance, size constraints).
+// only the chart and gauge user controls' designers set (border style, appearance, size constraints)
+// and the label sizing to its text that they centre by.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -14,6 +15,15 @@ namespace DevExpress.XtraEditors.Controls
 
 namespace DevExpress.XtraEditors
 {
+    public partial class LabelControl
+    {
+        /// <summary>The label fits its text, so its Width is the text's (the gauge labels are centred by it).</summary>
+        public LabelControl()
+        {
+            AutoSize = true;
+        }
+    }
+
     public partial class PanelControl
     {
         private AppearanceObject appearance;

@@ -283,8 +283,11 @@ namespace DevExpress.XtraCharts
                 for (; tick <= geo.XMax; tick = tick.AddMinutes(geo.XStepMinutes))
                 {
                     float x = geo.XOf(tick);
+                    string label = tick.ToString(d.AxisX.DateTimeOptions.Pattern);
+                    float half = g.MeasureString(label, geo.Font).Width / 2;
                     g.DrawLine(grid, x, plot.Top, x, plot.Bottom);
-                    g.DrawString(tick.ToString(d.AxisX.DateTimeOptions.Pattern), geo.Font, text, x, plot.Bottom + 4, centre);
+                    if (x - half >= bounds.Left && x + half <= bounds.Right)
+                        g.DrawString(label, geo.Font, text, x, plot.Bottom + 4, centre);
                 }
             }
             using (var axisX = new Pen(d.AxisX.Color, 1))

@@ -192,13 +192,20 @@ namespace DevExpress.XtraGauges.Win.Gauges.Circular
             }
         }
 
-        /// <summary>Labels stand TextOffset inside the arc, turned along the radius.</summary>
+        /// <summary>
+        /// Labels stand TextOffset inside the arc: TowardsCenter turns them along the radius,
+        /// AlongScaleReverse along the arc.
+        /// </summary>
         private void DrawLabel(Graphics g, string text, Font font, Brush brush, float angle)
         {
             PointF at = PointAt(angle, -MajorTickmark.TextOffset);
             GraphicsState state = g.Save();
             g.TranslateTransform(at.X, at.Y);
-            g.RotateTransform(angle + 180);
+            float normal = ((angle % 360) + 360) % 360;
+            if (MajorTickmark.TextOrientation == LabelOrientation.TowardsCenter)
+                g.RotateTransform(normal > 90 && normal < 270 ? angle + 180 : angle);
+            else
+                g.RotateTransform(angle + 90);
             using (var format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
                 g.DrawString(text, font, brush, 0, 0, format);
             g.Restore(state);
@@ -305,7 +312,12 @@ namespace DevExpress.XtraGauges.Win.Gauges.Circular
             double a = angle * Math.PI / 180;
             var tail = new PointF(ArcScale.Center.X + (float)Math.Cos(a) * StartOffset, ArcScale.Center.Y + (float)Math.Sin(a) * StartOffset);
             var side = new PointF(-(float)Math.Sin(a) * 3, (float)Math.Cos(a) * 3);
-            var shape = new[] { tip, new PointF(tail.X + side.X, tail.Y + side.Y), new PointF(tail.X - side.X, tail.Y - side.Y) };
+            var c = new PointF(ArcScale.Center.X, ArcScale.Center.Y);
+            var shape = new[]
+            {
+                tip, new PointF(c.X + side.X, c.Y + side.Y), new PointF(tail.X + side.X / 2, tail.Y + side.Y / 2),
+                new PointF(tail.X - side.X / 2, tail.Y - side.Y / 2), new PointF(c.X - side.X, c.Y - side.Y),
+            };
             using (var brush = new SolidBrush(Color.OrangeRed))
             using (var hub = new SolidBrush(Color.Silver))
             {
