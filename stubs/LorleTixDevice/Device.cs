@@ -13,7 +13,6 @@ using System.IO;
 using System.Net;
 using System.Text;
 using System.Threading;
-using System.Web;
 using System.Xml.Linq;
 
 namespace LorleTixDevice
@@ -86,7 +85,7 @@ namespace LorleTixDevice
                 {
                     if (ctx.Request.HttpMethod == "POST")
                         using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
-                            Change(HttpUtility.ParseQueryString(reader.ReadToEnd()));
+                            Change(ParseForm(reader.ReadToEnd()));
                     doc = Setpoints();
                 }
             }
@@ -150,6 +149,18 @@ namespace LorleTixDevice
                 new XElement("Food3_Setpoint", setpoints[3]),
                 new XElement("Cook_Timer", timer.ToString(@"hh\:mm\:ss")),
                 new XElement("Deg_Units", degUnits));
+        }
+
+        // System.Web's parser would swap Mono's process config for a web one, so the form is split here.
+        static NameValueCollection ParseForm(string body)
+        {
+            NameValueCollection form = new NameValueCollection();
+            foreach (string pair in body.Split('&'))
+            {
+                string[] kv = pair.Split(new[] { '=' }, 2);
+                if (kv.Length == 2) form[WebUtility.UrlDecode(kv[0])] = WebUtility.UrlDecode(kv[1]);
+            }
+            return form;
         }
 
         // Fields left out of the form, or not readable, keep their values.
