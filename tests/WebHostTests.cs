@@ -84,8 +84,8 @@ public class WebHostTests
             Assert.Contains("\"Pit_Name\":\"Smoker\"", Get("GetLorleTixCookSet"));
             Assert.Contains("\"Food2_Temp\":161", Get("GetCurrentLorleTixCooksData"));
 
-            Get("UpdateLorleTixCookSet?CookTimer=''&PitName='Pit'&PitSetpoint='250'&Food1Name='Brisket'&Food1Setpoint='195'"
-                + "&Food2Name=''&Food2Setpoint='0'&Food3Name=''&Food3Setpoint='0'");
+            Assert.Contains("\"Pit_Setpoint\":250", Get("UpdateLorleTixCookSet?CookTimer=''&PitName='Pit'&PitSetpoint='250'&Food1Name='Brisket'&Food1Setpoint='195'"
+                + "&Food2Name=''&Food2Setpoint='0'&Food3Name=''&Food3Setpoint='0'"));
             Assert.Equal(250, Context.Pit_Setpoint);
             LorleTixCookSet held = (await ProcessHttpRequests.GetSetpointTaskAsync(Context.IpAddress)).LorleTixCookSet;
             Assert.Equal(new object[] { 250, "Brisket" }, new object[] { held.Pit_Setpoint, held.Food1_Name });

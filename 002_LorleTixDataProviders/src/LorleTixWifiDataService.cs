@@ -160,6 +160,7 @@ namespace LorleTix.Data.Providers
 
                 var rtn = ProcessHttpRequests.PostLorleTixControlSetpoints(cs,
                     DataHelper.SafeReadObject(Context.Deg_Units, true));
+                Context.LorleTixCookSet = rtn;
 
                 Context.Pit_Name = rtn.Pit_Name;
                 Context.Food1_Name = rtn.Food1_Name;
