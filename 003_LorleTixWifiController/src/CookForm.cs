@@ -28,7 +28,7 @@ namespace LorleTixWifiController
         {
             Text = "Cook";
             FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             MinimizeBox = MaximizeBox = false;
             ClientSize = new Size(380, 210);
 

@@ -307,7 +307,7 @@ namespace LorleTixWifiController
             //
             // LorleTixWifiMainForm
             //
-            this.ClientSize = new Size(1000, 720);
+            this.ClientSize = new Size(1200, 800);
             this.Controls.Add(this.layoutControl);
             this.Name = "LorleTixWifiMainForm";
             this.StartPosition = FormStartPosition.CenterScreen;

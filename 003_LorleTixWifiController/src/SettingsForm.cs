@@ -14,7 +14,7 @@ namespace LorleTixWifiController
     public class SettingsForm : XtraForm
     {
         private readonly TextBox txtIpAddress = new TextBox();
-        private readonly ComboBox cbChartDatetimeFormat = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
+        private readonly ComboBox cbChartDatetimeFormat = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, FormattingEnabled = true };
 
         public string IpAddress { get { return txtIpAddress.Text.Trim(); } }
         public int ChartDatetimeFormat { get { return (int)cbChartDatetimeFormat.SelectedItem; } }
@@ -23,7 +23,7 @@ namespace LorleTixWifiController
         {
             Text = "Settings";
             FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             MinimizeBox = MaximizeBox = false;
             ClientSize = new Size(380, 130);
 

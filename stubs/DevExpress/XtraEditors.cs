@@ -50,7 +50,7 @@ namespace DevExpress.XtraEditors
     public partial class TextEdit : TextBox
     {
         object editValue;
-        bool showing;
+        bool showing, editing;
 
         public TextEdit()
         {
@@ -85,13 +85,14 @@ namespace DevExpress.XtraEditors
         void ShowValue()
         {
             showing = true;
-            base.Text = Focused ? Text : Properties.DisplayFormat.Format(editValue);
+            base.Text = editing ? Text : Properties.DisplayFormat.Format(editValue);
             showing = false;
         }
 
         protected override void OnEnter(EventArgs e)
         {
             base.OnEnter(e);
+            editing = true;
             showing = true;
             base.Text = Text;
             showing = false;
@@ -100,6 +101,7 @@ namespace DevExpress.XtraEditors
         protected override void OnLeave(EventArgs e)
         {
             base.OnLeave(e);
+            editing = false;
             ShowValue();
         }
 

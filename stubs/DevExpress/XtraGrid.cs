@@ -117,8 +117,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Row { get; private set; }
     }
 
-    public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
-
     public partial class CustomColumnDisplayTextEventArgs : EventArgs
     {
         public CustomColumnDisplayTextEventArgs(GridColumn column, object value, string displayText)
@@ -148,7 +146,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public string PreviewFieldName { get; set; }
 
         public event RowObjectEventHandler RowUpdated;
-        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
 
         public void ExportToXls(string filePath, DevExpress.XtraPrinting.XlsExportOptions options)
         {
