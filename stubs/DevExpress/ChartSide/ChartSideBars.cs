@@ -30,8 +30,6 @@ namespace DevExpress.XtraBars
     {
         private ContextMenuStrip menu;
 
-        public PopupMenu() { }
-
         public PopupMenu(IContainer container)
         {
             container?.Add(this);

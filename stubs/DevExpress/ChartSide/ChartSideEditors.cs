@@ -143,7 +143,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A bar filled to Position percent, shaded from StartColor to EndColor; Broken draws it in blocks.</summary>
-    public partial class ProgressBarControl : Control, ISupportInitialize
+    public partial class ProgressBarControl : Control
     {
         private int position;
 
@@ -169,9 +169,6 @@ namespace DevExpress.XtraEditors
             get { return position; }
             set { Position = Convert.ToInt32(value); }
         }
-
-        public void BeginInit() { }
-        public void EndInit() { }
 
         protected override void OnPaint(PaintEventArgs e)
         {

@@ -90,7 +90,7 @@ namespace DevExpress.XtraCharts
             }
         }
 
-        public ChartHitInfo CalcHitInfo(Point p)
+        private ChartHitInfo CalcHitInfo(Point p)
         {
             ChartGeometry geo = Geometry;
             SeriesPoint nearest = null;
