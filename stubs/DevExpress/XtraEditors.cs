@@ -118,11 +118,14 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>
-    /// A drop-down list over Properties.DataSource: shows DisplayMember, EditValue is the chosen row's
-    /// ValueMember. EditValueChanged is raised when the user picks a row or EditValue is set.
+    /// A drop-down list of the rows of Properties.DataSource showing DisplayMember; EditValue is the
+    /// chosen row's ValueMember. The choice is kept when the rows are reloaded (cleared if its row is
+    /// gone). EditValueChanged is raised when the user picks a row or EditValue is set.
     /// </summary>
     public partial class GridLookUpEdit : ComboBox
     {
+        IBindingList watched;
+
         public GridLookUpEdit()
         {
             DropDownStyle = ComboBoxStyle.DropDownList;
@@ -130,10 +133,12 @@ namespace DevExpress.XtraEditors
             Properties.Changed += (s, e) =>
             {
                 DisplayMember = Properties.DisplayMember;
-                ValueMember = Properties.ValueMember;
-                if (!Equals(DataSource, Properties.DataSource))
-                    DataSource = Properties.DataSource;
-                SelectedIndex = -1;
+                if (watched != null)
+                    watched.ListChanged -= Reload;
+                watched = Properties.DataSource as IBindingList;
+                if (watched != null)
+                    watched.ListChanged += Reload;
+                Reload(this, EventArgs.Empty);
             };
         }
 
@@ -143,15 +148,40 @@ namespace DevExpress.XtraEditors
 
         public object EditValue
         {
-            get { return SelectedIndex < 0 ? null : SelectedValue; }
+            get { return ValueOf(SelectedItem); }
             set
             {
-                if (value == null)
-                    SelectedIndex = -1;
-                else
-                    SelectedValue = value;
+                Select(value);
                 EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
+        }
+
+        object ValueOf(object row)
+        {
+            if (row == null || string.IsNullOrEmpty(Properties.ValueMember))
+                return row;
+            return TypeDescriptor.GetProperties(row)[Properties.ValueMember]?.GetValue(row);
+        }
+
+        void Select(object value)
+        {
+            SelectedIndex = -1;
+            foreach (object row in Items)
+                if (value != null && Equals(ValueOf(row), value))
+                    SelectedItem = row;
+        }
+
+        void Reload(object sender, EventArgs e)
+        {
+            object kept = EditValue;
+            BeginUpdate();
+            Items.Clear();
+            System.Collections.IEnumerable rows = Properties.DataSource as System.Collections.IEnumerable;
+            if (rows != null && !(rows is string))
+                foreach (object row in rows)
+                    Items.Add(row);
+            Select(kept);
+            EndUpdate();
         }
 
         protected override void OnSelectionChangeCommitted(EventArgs e)
