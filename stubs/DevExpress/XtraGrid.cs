@@ -1,8 +1,13 @@
 // Stand-in for the DevExpress WinForms suite (commercial, not on NuGet): the data grid
-// (DevExpress.XtraGrid) shown as a DataGridView over DataSource with the view's columns.
+// (DevExpress.XtraGrid) shown as a DataGridView over DataSource with the view's columns; an edited row
+// raises RowUpdated when it is left; ExportToXls writes the rows as an HTML table.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
+using System.Net;
+using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -26,6 +31,15 @@ namespace DevExpress.XtraGrid
                 AllowUserToDeleteRows = false
             };
             Controls.Add(Grid);
+            int changedRow = -1;
+            Grid.CellValueChanged += (s, e) => changedRow = e.RowIndex;
+            Grid.RowValidated += (s, e) =>
+            {
+                if (e.RowIndex != changedRow)
+                    return;
+                changedRow = -1;
+                (mainView as GridView)?.OnRowUpdated(e.RowIndex, Grid.Rows[e.RowIndex].DataBoundItem);
+            };
         }
 
         internal DataGridView Grid { get; private set; }
@@ -147,9 +161,31 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public event RowObjectEventHandler RowUpdated;
 
+        internal void OnRowUpdated(int rowHandle, object row)
+        {
+            RowUpdated?.Invoke(this, new RowObjectEventArgs(rowHandle, row));
+        }
+
+        /// <summary>Writes the rows of the grid's data source, one column per visible column, as an HTML table (which spreadsheets open as .xls).</summary>
         public void ExportToXls(string filePath, DevExpress.XtraPrinting.XlsExportOptions options)
         {
-            throw new NotImplementedException("GridView.ExportToXls is not written yet (Cook Data tab, issue 6).");
+            StringBuilder html = new StringBuilder("<html><head><meta charset=\"utf-8\"></head><body>\n<table" + (options.ShowGridLines ? " border=\"1\"" : "") + ">\n<tr>");
+            List<GridColumn> columns = Columns.FindAll(c => c.Visible);
+            foreach (GridColumn column in columns)
+                html.Append("<th>").Append(WebUtility.HtmlEncode(string.IsNullOrEmpty(column.Caption) ? column.FieldName : column.Caption)).Append("</th>");
+            html.Append("</tr>\n");
+            IEnumerable rows = GridControl?.DataSource as IEnumerable;
+            if (rows != null && !(rows is string))
+                foreach (object row in rows)
+                {
+                    html.Append("<tr>");
+                    PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(row);
+                    foreach (GridColumn column in columns)
+                        html.Append("<td>").Append(WebUtility.HtmlEncode(Convert.ToString(properties[column.FieldName]?.GetValue(row)))).Append("</td>");
+                    html.Append("</tr>\n");
+                }
+            html.Append("</table>\n</body></html>\n");
+            File.WriteAllText(filePath, html.ToString(), Encoding.UTF8);
         }
     }
 }
