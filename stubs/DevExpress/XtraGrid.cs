@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress WinForms suite (commercial, not on NuGet): the data grid
-// (DevExpress.XtraGrid) shown as a DataGridView over DataSource with the view's columns; an edited row
-// raises RowUpdated when it is left; ExportToXls writes the rows as an HTML table.
+// (DevExpress.XtraGrid) shown as a DataGridView over DataSource with the view's columns; an edited value
+// raises RowUpdated once written to its row; ExportToXls writes the rows as an HTML table.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -31,14 +31,11 @@ namespace DevExpress.XtraGrid
                 AllowUserToDeleteRows = false
             };
             Controls.Add(Grid);
-            int changedRow = -1;
-            Grid.CellValueChanged += (s, e) => changedRow = e.RowIndex;
-            Grid.RowValidated += (s, e) =>
+            // Raised once an edited value has been written to the row's object.
+            Grid.CellValueChanged += (s, e) =>
             {
-                if (e.RowIndex != changedRow)
-                    return;
-                changedRow = -1;
-                (mainView as GridView)?.OnRowUpdated(e.RowIndex, Grid.Rows[e.RowIndex].DataBoundItem);
+                if (e.RowIndex >= 0 && Grid.Rows[e.RowIndex].DataBoundItem != null)
+                    (mainView as GridView)?.OnRowUpdated(e.RowIndex, Grid.Rows[e.RowIndex].DataBoundItem);
             };
         }
 
