@@ -175,12 +175,18 @@ namespace DevExpress.XtraGauges.Win.Gauges.Circular
             using (var font = new Font("Tahoma", 7f, FontStyle.Regular, GraphicsUnit.Pixel))
             using (var brush = new SolidBrush(Color.WhiteSmoke))
             {
+                // Labels too close to fit side by side along the arc are thinned to every n-th tick.
+                float spacing = (float)(Math.Abs(EndAngle - StartAngle) * Math.PI / 180 * (RadiusX - MajorTickmark.TextOffset) / (majors - 1));
+                SizeF size = g.MeasureString(string.Format(MajorTickmark.FormatString, MaxValue), font);
+                float need = 1.3f * (MajorTickmark.TextOrientation == LabelOrientation.TowardsCenter ? size.Height : size.Width);
+                int every = spacing > 0 ? Math.Max(1, (int)Math.Ceiling(need / spacing)) : 1;
                 for (int i = 0; i < majors; i++)
                 {
                     float v = MinValue + step * i;
                     float angle = AngleOf(v);
                     g.DrawLine(pen, PointAt(angle, -10), PointAt(angle, 0));
-                    DrawLabel(g, string.Format(MajorTickmark.FormatString, v), font, brush, angle);
+                    if (i % every == 0)
+                        DrawLabel(g, string.Format(MajorTickmark.FormatString, v), font, brush, angle);
                     if (i == majors - 1)
                         continue;
                     for (int m = 1; m <= MinorTickCount; m++)
