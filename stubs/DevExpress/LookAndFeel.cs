@@ -48,8 +48,6 @@ namespace DevExpress.LookAndFeel
         {
             container?.Add(this);
         }
-
-        public UserLookAndFeel LookAndFeel { get { return UserLookAndFeel.Default; } }
     }
 
     public static partial class LookAndFeelHelper

@@ -8,17 +8,7 @@ namespace DevExpress.Utils
 {
     public enum DefaultBoolean
     {
-        True,
-        False,
-        Default
-    }
-
-    public enum FormatType
-    {
-        None,
-        Numeric,
-        DateTime,
-        Custom
+        True
     }
 
     /// <summary>How an editor shows its value: a composite format such as "{0} F", or a plain one such as "n2".</summary>
@@ -27,8 +17,6 @@ namespace DevExpress.Utils
         string formatString = string.Empty;
 
         public event EventHandler Changed;
-
-        public FormatType FormatType { get; set; }
 
         public string FormatString
         {

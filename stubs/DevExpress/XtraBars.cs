@@ -89,7 +89,6 @@ namespace DevExpress.XtraBars
     public partial class Bar
     {
         public string BarName { get; set; }
-        public string Text { get; set; }
         public BarDockStyle DockStyle { get; set; }
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
     }

@@ -16,7 +16,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid
 {
-    public partial class GridControl : UserControl, ISupportInitialize
+    public partial class GridControl : UserControl
     {
         BaseView mainView;
         object dataSource;
@@ -42,7 +42,6 @@ namespace DevExpress.XtraGrid
         internal DataGridView Grid { get; private set; }
 
         public List<RepositoryItem> RepositoryItems { get; } = new List<RepositoryItem>();
-        public List<BaseView> ViewCollection { get; } = new List<BaseView>();
         public bool IsPrintingAvailable { get { return true; } }
 
         public BaseView MainView
@@ -57,10 +56,7 @@ namespace DevExpress.XtraGrid
             set { dataSource = value; Bind(); }
         }
 
-        public void BeginInit() { }
-        public void EndInit() { Bind(); }
-
-        internal void Bind()
+        void Bind()
         {
             GridView view = mainView as GridView;
             if (view != null && Grid.Columns.Count == 0)
@@ -72,8 +68,8 @@ namespace DevExpress.XtraGrid
                         ? (DataGridViewColumn)new DataGridViewCheckBoxColumn()
                         : new DataGridViewTextBoxColumn();
                     gridColumn.DataPropertyName = column.FieldName;
-                    gridColumn.HeaderText = string.IsNullOrEmpty(column.Caption) ? column.FieldName : column.Caption;
-                    gridColumn.Name = column.Name ?? column.FieldName;
+                    gridColumn.HeaderText = column.FieldName;
+                    gridColumn.Name = column.FieldName;
                     Grid.Columns.Add(gridColumn);
                 }
             if (!Equals(Grid.DataSource, dataSource))
@@ -86,11 +82,8 @@ namespace DevExpress.XtraGrid.Columns
 {
     public partial class GridColumn : Component
     {
-        public string Name { get; set; }
         public string FieldName { get; set; }
-        public string Caption { get; set; }
         public bool Visible { get; set; } = true;
-        public int VisibleIndex { get; set; }
         public RepositoryItem ColumnEdit { get; set; }
     }
 
@@ -101,12 +94,9 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public partial class BaseView : Component, ISupportInitialize
+    public partial class BaseView : Component
     {
-        public string Name { get; set; }
         public GridControl GridControl { get; set; }
-        public void BeginInit() { }
-        public void EndInit() { }
     }
 
     public partial class ColumnView : BaseView
@@ -148,7 +138,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public partial class GridOptionsView
     {
         public bool ShowPreview { get; set; }
-        public bool ShowGroupPanel { get; set; }
     }
 
     public partial class GridView : ColumnView
@@ -169,7 +158,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             StringBuilder html = new StringBuilder("<html><head><meta charset=\"utf-8\"></head><body>\n<table" + (options.ShowGridLines ? " border=\"1\"" : "") + ">\n<tr>");
             List<GridColumn> columns = Columns.FindAll(c => c.Visible);
             foreach (GridColumn column in columns)
-                html.Append("<th>").Append(WebUtility.HtmlEncode(string.IsNullOrEmpty(column.Caption) ? column.FieldName : column.Caption)).Append("</th>");
+                html.Append("<th>").Append(WebUtility.HtmlEncode(column.FieldName)).Append("</th>");
             html.Append("</tr>\n");
             IEnumerable rows = GridControl?.DataSource as IEnumerable;
             if (rows != null && !(rows is string))

@@ -4,13 +4,11 @@ namespace DevExpress.XtraPrinting
 {
     public enum TextExportMode
     {
-        Value,
-        Text
+        Value
     }
 
     public enum XlsExportMode
     {
-        SingleFile,
         SingleFilePageByPage
     }
 
