@@ -46,6 +46,7 @@ typedef struct Device {
     WAVEFORMAT format;
     uint32_t flags;
     intptr_t callback, instance;
+    void *domain;              /* the Mono application domain that opened it, for posting */
     WAVEHDR *head, *tail;      /* buffers written and not yet done, chained through lpNext */
     unsigned long long bytes;  /* bytes of all buffers played since open */
     unsigned generation;       /* counts resets, so the player drops a buffer a reset took */
@@ -60,10 +61,10 @@ static void *post_message;
 /* Mono's System.Windows.Forms.XplatUI.PostMessage through the embedding API of the mono
    process this library is loaded into, entered and left the way Mono's own wrappers do for
    a call from native code. */
-static void post_to_window(intptr_t hwnd, uint32_t msg, void *wparam, void *lparam)
+static void post_to_window(void *domain, intptr_t hwnd, uint32_t msg, void *wparam, void *lparam)
 {
     void *dummy;
-    void *cookie = ((fn)mono("mono_threads_attach_coop"))(((fn)mono("mono_get_root_domain"))(), &dummy);
+    void *cookie = ((fn)mono("mono_threads_attach_coop"))(domain, &dummy);
     if (!post_message) {
         void *image = ((fn)mono("mono_image_loaded"))("System.Windows.Forms");
         void *klass = image ? ((fn)mono("mono_class_from_name"))(image, "System.Windows.Forms", "XplatUI") : NULL;
@@ -83,7 +84,7 @@ static void give_back(Device *dev, WAVEHDR *hdr)
     if ((dev->flags & CALLBACK_TYPEMASK) == CALLBACK_FUNCTION)
         ((WaveCallback)dev->callback)(dev, MM_WOM_DONE, dev->instance, hdr, 0);
     else if ((dev->flags & CALLBACK_TYPEMASK) == CALLBACK_WINDOW)
-        post_to_window(dev->callback, MM_WOM_DONE, dev, hdr);
+        post_to_window(dev->domain, dev->callback, MM_WOM_DONE, dev, hdr);
 }
 
 static void report(Device *dev, const char *what)
@@ -148,6 +149,8 @@ unsigned waveOutOpen(Device **phwo, intptr_t device, const WAVEFORMAT *format,
     dev->callback = callback;
     dev->instance = instance;
     dev->flags = flags;
+    if ((flags & CALLBACK_TYPEMASK) == CALLBACK_WINDOW)
+        dev->domain = ((fn)mono("mono_domain_get"))();
     *phwo = dev;
     return MMSYSERR_NOERROR;
 }

@@ -1,0 +1,43 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using LorleTixWifiController;
+using Xunit;
+
+// Job 9 through the main form's Tools menu: the test-alarm item plays audio/alarm.wav through NAudio's
+// WaveOut (on the sound stand-in) and, once playback stops, the form's clean-up closes the file.
+// The pit and food alarms are decided in the form's private poll tick and kept in its private alarm
+// timers, which no test reaches without reflection; they are checked by running the program.
+[Collection("Serial")]
+public class AlarmTests
+{
+    static bool OpenExclusively(string path)
+    {
+        try { File.Open(path, FileMode.Open, FileAccess.Read, FileShare.None).Dispose(); return true; }
+        catch (IOException) { return false; }
+    }
+
+    [Fact]
+    public void TestAlarmItemPlaysTheAlarmSoundToItsEnd()
+    {
+        string wav = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "audio", "alarm.wav");
+        using (var form = new LorleTixWifiMainForm())
+        {
+            var item = form.MainMenuStrip.Items.OfType<ToolStripMenuItem>()
+                .SelectMany(menu => menu.DropDownItems.OfType<ToolStripMenuItem>())
+                .Single(entry => entry.Text == "Test Alarm");
+            item.PerformClick();
+            Assert.False(OpenExclusively(wav)); // the reader holds the file while the sound plays
+
+            var until = DateTime.UtcNow.AddSeconds(10);
+            while (!OpenExclusively(wav) && DateTime.UtcNow < until)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(OpenExclusively(wav));
+        }
+    }
+}
