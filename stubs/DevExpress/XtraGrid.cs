@@ -1,10 +1,13 @@
 // Stand-in for the DevExpress WinForms suite (commercial, not on NuGet): the data grid
-// (DevExpress.XtraGrid) shown as a DataGridView over DataSource with the view's columns; an edited value
-// raises RowUpdated once written to its row; ExportToXls writes the rows as an HTML table.
+// (DevExpress.XtraGrid) shown as a DataGridView over DataSource with the view's columns and editors (text,
+// check box, lookup list); an edited row raises RowUpdated when the user leaves it for another row or
+// control; with OptionsView.ShowPreview each row shows its PreviewFieldName text under it; ExportToXls
+// writes the rows as an HTML table.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.IO;
 using System.Net;
 using System.Text;
@@ -20,6 +23,7 @@ namespace DevExpress.XtraGrid
     {
         BaseView mainView;
         object dataSource;
+        int editedRow = -1;
 
         public GridControl()
         {
@@ -28,15 +32,85 @@ namespace DevExpress.XtraGrid
                 Dock = DockStyle.Fill,
                 AutoGenerateColumns = false,
                 AllowUserToAddRows = false,
-                AllowUserToDeleteRows = false
+                AllowUserToDeleteRows = false,
+                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill
             };
             Controls.Add(Grid);
-            // Raised once an edited value has been written to the row's object.
-            Grid.CellValueChanged += (s, e) =>
+            // An edited row is reported once the user leaves it (Mono's DataGridView raises no RowValidated).
+            Grid.CellValueChanged += (s, e) => editedRow = e.RowIndex;
+            Grid.CurrentCellChanged += (s, e) =>
             {
-                if (e.RowIndex >= 0 && Grid.Rows[e.RowIndex].DataBoundItem != null)
-                    (mainView as GridView)?.OnRowUpdated(e.RowIndex, Grid.Rows[e.RowIndex].DataBoundItem);
+                if (Grid.CurrentCellAddress.Y != editedRow)
+                    RowLeft();
             };
+            Grid.Leave += (s, e) =>
+            {
+                Grid.EndEdit();
+                RowLeft();
+            };
+            Grid.DataBindingComplete += (s, e) => ShowPreview();
+            Grid.SizeChanged += (s, e) => ShowPreview();
+            Grid.CellPainting += PaintCell;
+            Grid.RowPostPaint += PaintPreview;
+        }
+
+        void RowLeft()
+        {
+            int row = editedRow;
+            editedRow = -1;
+            if (row >= 0 && row < Grid.Rows.Count && Grid.Rows[row].DataBoundItem != null)
+                (mainView as GridView)?.OnRowUpdated(row, Grid.Rows[row].DataBoundItem);
+        }
+
+        string PreviewText(DataGridViewRow row)
+        {
+            object item = row.DataBoundItem;
+            string field = (mainView as GridView)?.PreviewFieldName;
+            return item == null || string.IsNullOrEmpty(field) ? "" : Convert.ToString(TypeDescriptor.GetProperties(item)[field]?.GetValue(item));
+        }
+
+        /// <summary>With ShowPreview each row is made taller by the height of its preview text, else back to one line.</summary>
+        internal void ShowPreview()
+        {
+            bool show = (mainView as GridView)?.OptionsView.ShowPreview == true;
+            int width = Math.Max(50, Grid.ClientSize.Width - Grid.RowHeadersWidth - 8);
+            foreach (DataGridViewRow row in Grid.Rows)
+                row.Height = Grid.RowTemplate.Height + (show ? TextRenderer.MeasureText(PreviewText(row) + " ", Grid.Font, new Size(width, 0), TextFormatFlags.WordBreak).Height + 4 : 0);
+            Grid.Invalidate();
+        }
+
+        int PreviewHeight(int rowIndex)
+        {
+            return rowIndex < 0 ? 0 : Grid.Rows[rowIndex].Height - Grid.RowTemplate.Height;
+        }
+
+        // A row with a preview shows its cells in the top line (Mono centres check boxes in the whole row).
+        void PaintCell(object sender, DataGridViewCellPaintingEventArgs e)
+        {
+            int preview = PreviewHeight(e.RowIndex);
+            if (preview <= 0 || e.ColumnIndex < 0)
+                return;
+            e.Paint(e.CellBounds, DataGridViewPaintParts.Background | DataGridViewPaintParts.Border | DataGridViewPaintParts.SelectionBackground);
+            Rectangle top = new Rectangle(e.CellBounds.X, e.CellBounds.Y, e.CellBounds.Width, e.CellBounds.Height - preview);
+            if (e.Value is bool)
+                ControlPaint.DrawCheckBox(e.Graphics, top.X + (top.Width - 13) / 2, top.Y + (top.Height - 13) / 2, 13, 13, (bool)e.Value ? ButtonState.Checked | ButtonState.Flat : ButtonState.Flat);
+            else
+                TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), e.CellStyle.Font, top,
+                    (e.State & DataGridViewElementStates.Selected) != 0 ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            e.Handled = true;
+        }
+
+        // The preview text is written across the row's cells, under them.
+        void PaintPreview(object sender, DataGridViewRowPostPaintEventArgs e)
+        {
+            int preview = PreviewHeight(e.RowIndex);
+            if (preview <= 0)
+                return;
+            int left = e.RowBounds.X + (Grid.RowHeadersVisible ? Grid.RowHeadersWidth : 0);
+            Rectangle bounds = new Rectangle(left, e.RowBounds.Bottom - preview, e.RowBounds.Right - left, preview);
+            e.Graphics.FillRectangle(SystemBrushes.Window, bounds);
+            TextRenderer.DrawText(e.Graphics, PreviewText(Grid.Rows[e.RowIndex]), Grid.Font, Rectangle.Inflate(bounds, -4, -2), Color.RoyalBlue, TextFormatFlags.WordBreak);
+            e.Graphics.DrawLine(SystemPens.ControlDark, bounds.Left, bounds.Bottom - 1, bounds.Right, bounds.Bottom - 1);
         }
 
         internal DataGridView Grid { get; private set; }
@@ -64,8 +138,11 @@ namespace DevExpress.XtraGrid
                 {
                     if (!column.Visible)
                         continue;
+                    RepositoryItemGridLookUpEdit lookup = column.ColumnEdit as RepositoryItemGridLookUpEdit;
                     DataGridViewColumn gridColumn = column.ColumnEdit is RepositoryItemCheckEdit
                         ? (DataGridViewColumn)new DataGridViewCheckBoxColumn()
+                        : lookup != null
+                        ? new DataGridViewComboBoxColumn { CellTemplate = new LookupCell(), DataSource = lookup.DataSource, DisplayMember = lookup.DisplayMember, ValueMember = lookup.ValueMember }
                         : new DataGridViewTextBoxColumn();
                     gridColumn.DataPropertyName = column.FieldName;
                     gridColumn.HeaderText = column.FieldName;
@@ -74,6 +151,37 @@ namespace DevExpress.XtraGrid
                 }
             if (!Equals(Grid.DataSource, dataSource))
                 Grid.DataSource = dataSource;
+        }
+    }
+
+    /// <summary>
+    /// A lookup cell: shows the DisplayMember of the item whose ValueMember is the cell's value and stores
+    /// the ValueMember of the item picked (Mono's combo box cell shows the value and parses the text).
+    /// </summary>
+    class LookupCell : DataGridViewComboBoxCell
+    {
+        object Find(object key, string from, string to)
+        {
+            IEnumerable items = DataSource as IEnumerable;
+            if (items != null && key != null)
+                foreach (object item in items)
+                {
+                    PropertyDescriptorCollection properties = TypeDescriptor.GetProperties(item);
+                    if (Equals(Convert.ToString(properties[from]?.GetValue(item)), Convert.ToString(key)))
+                        return properties[to]?.GetValue(item);
+                }
+            return null;
+        }
+
+        protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, TypeConverter valueTypeConverter,
+            TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
+        {
+            return Find(value, ValueMember, DisplayMember) ?? base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+        }
+
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            return Find(formattedValue, DisplayMember, ValueMember) ?? base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
     }
 }
@@ -137,11 +245,19 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     public partial class GridOptionsView
     {
-        public bool ShowPreview { get; set; }
+        bool showPreview;
+        internal event EventHandler Changed;
+
+        public bool ShowPreview { get { return showPreview; } set { showPreview = value; Changed?.Invoke(this, EventArgs.Empty); } }
     }
 
     public partial class GridView : ColumnView
     {
+        public GridView()
+        {
+            OptionsView.Changed += (s, e) => GridControl?.ShowPreview();
+        }
+
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public string PreviewFieldName { get; set; }
 
