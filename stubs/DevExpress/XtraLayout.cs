@@ -1,12 +1,14 @@
 // Stand-in for the DevExpress WinForms suite (commercial, not on NuGet): the layout control
 // (DevExpress.XtraLayout). Items keep their designed Location and Size inside their group; the
-// LayoutControl scales that design to its client area and places each item's control there (with the
-// item's text as a caption on its left). A TabbedControlGroup shows a tab strip and only the selected
-// page's controls, and raises SelectedPageChanged when the user picks another page.
+// LayoutControl scales that design to its client area (rows of a fixed height keep it) and places each
+// item's control there (with the item's text as a caption on its left). A TabbedControlGroup shows a
+// tab strip and only the selected page's controls, and raises SelectedPageChanged when the user picks
+// another page.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 
@@ -105,6 +107,7 @@ namespace DevExpress.XtraLayout
         readonly Dictionary<LayoutControlGroup, Label> groupCaptions = new Dictionary<LayoutControlGroup, Label>();
         bool initializing, arranging;
         float sx = 1, sy = 1;
+        List<BaseLayoutItem> fixedRows = new List<BaseLayoutItem>();
 
         public LayoutControlGroup Root { get; set; }
 
@@ -127,7 +130,10 @@ namespace DevExpress.XtraLayout
             {
                 Size content = Extent(Root);
                 sx = content.Width > 0 ? Math.Max(0.1f, (ClientSize.Width - 2f * Padding10) / content.Width) : 1;
-                sy = content.Height > 0 ? Math.Max(0.1f, (ClientSize.Height - 2f * Padding10) / content.Height) : 1;
+                // Rows of a fixed height keep it; the other rows share what is left.
+                fixedRows = Root.Items.FindAll(i => (i as LayoutControlItem)?.FixedHeight == true);
+                int kept = fixedRows.Sum(i => i.Size.Height);
+                sy = content.Height > kept ? Math.Max(0.1f, (ClientSize.Height - 2f * Padding10 - kept) / (content.Height - kept)) : 1;
                 PlaceChildren(Root, Point.Empty, true);
             }
             finally
@@ -150,8 +156,14 @@ namespace DevExpress.XtraLayout
 
         Rectangle Scale(Rectangle r)
         {
-            int x = Padding10 + (int)(r.X * sx), y = Padding10 + (int)(r.Y * sy);
-            return new Rectangle(x, y, Padding10 + (int)(r.Right * sx) - x, Padding10 + (int)(r.Bottom * sy) - y);
+            int x = Padding10 + (int)(r.X * sx), y = ScaleY(r.Y);
+            return new Rectangle(x, y, Padding10 + (int)(r.Right * sx) - x, ScaleY(r.Bottom) - y);
+        }
+
+        int ScaleY(int y)
+        {
+            int kept = fixedRows.Sum(i => Math.Max(0, Math.Min(y, i.Location.Y + i.Size.Height) - i.Location.Y));
+            return Padding10 + kept + (int)((y - kept) * sy);
         }
 
         void PlaceChildren(LayoutControlGroup group, Point origin, bool visible)

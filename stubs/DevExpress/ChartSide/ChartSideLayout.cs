@@ -62,6 +62,12 @@ namespace DevExpress.XtraLayout
         public Size MinSize { get; set; }
         public Size MaxSize { get; set; }
         public SizeConstraintsType SizeConstraintsType { get; set; }
+
+        /// <summary>Custom constraints with equal Min and Max height: the row keeps its height.</summary>
+        internal bool FixedHeight
+        {
+            get { return SizeConstraintsType == SizeConstraintsType.Custom && MinSize.Height > 0 && MinSize.Height == MaxSize.Height; }
+        }
     }
 
     public partial class EmptySpaceItem
