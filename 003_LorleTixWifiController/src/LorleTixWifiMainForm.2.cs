@@ -161,6 +161,12 @@ namespace LorleTixWifiController
                     {
                         Process process = new Process();
                         process.StartInfo.FileName = saveFileDialog.FileName;
+                        // Mono hands no document to the desktop's opener: xdg-open opens it there.
+                        if (Environment.OSVersion.Platform == PlatformID.Unix)
+                        {
+                            process.StartInfo.Arguments = "\"" + saveFileDialog.FileName + "\"";
+                            process.StartInfo.FileName = "xdg-open";
+                        }
                         process.StartInfo.Verb = "Open";
                         process.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
                         process.Start();
