@@ -127,7 +127,20 @@ namespace DevExpress.XtraGrid
         public object DataSource
         {
             get { return dataSource; }
-            set { dataSource = value; Bind(); }
+            set
+            {
+                dataSource = value;
+                // The grid shows the binding source's list and is bound anew when the list is replaced
+                // (Mono's grid keeps the binding source's old current row and throws if the new list is shorter).
+                BindingSource source = value as BindingSource;
+                if (source != null)
+                    source.ListChanged += (s, e) =>
+                    {
+                        if (e.ListChangedType == ListChangedType.Reset)
+                            Bind();
+                    };
+                Bind();
+            }
         }
 
         void Bind()
@@ -149,8 +162,9 @@ namespace DevExpress.XtraGrid
                     gridColumn.Name = column.FieldName;
                     Grid.Columns.Add(gridColumn);
                 }
-            if (!Equals(Grid.DataSource, dataSource))
-                Grid.DataSource = dataSource;
+            object list = (dataSource as BindingSource)?.List ?? dataSource;
+            if (!Equals(Grid.DataSource, list))
+                Grid.DataSource = list;
         }
     }
 
@@ -287,7 +301,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     html.Append("</tr>\n");
                 }
             html.Append("</table>\n</body></html>\n");
-            File.WriteAllText(filePath, html.ToString(), Encoding.UTF8);
+            File.WriteAllText(filePath, html.ToString(), new UTF8Encoding(false));
         }
     }
 }
