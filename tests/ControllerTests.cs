@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading.Tasks;
 using LorleTix.Data.ObjectModel;
 using LorleTix.Data.Providers;
@@ -21,11 +20,11 @@ public class ControllerTests : IDisposable
     public ControllerTests()
     {
         AppDomain.CurrentDomain.SetData("DataDirectory", Path.Combine(Path.GetTempPath(), "lorletix-" + Guid.NewGuid().ToString("N")) + @"\");
-        int port = FreePort();
+        int port = DeviceTests.FreePort();
         device = new Device(port);
         device.Start();
         deviceIp = "127.0.0.1:" + port;
-        closedIp = "127.0.0.1:" + FreePort();
+        closedIp = "127.0.0.1:" + DeviceTests.FreePort();
         Context.IpAddress = deviceIp;
         Context.LorleTixChartPointCollection.Clear();
         Context.LorleTixCurrentChartPointCollection.Clear();
@@ -34,15 +33,6 @@ public class ControllerTests : IDisposable
     public void Dispose()
     {
         device.Stop();
-    }
-
-    static int FreePort()
-    {
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
-        return port;
     }
 
     [Fact]

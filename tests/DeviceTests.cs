@@ -10,7 +10,7 @@ using Xunit;
 [Collection("Serial")]
 public class DeviceTests
 {
-    static int FreePort()
+    internal static int FreePort()
     {
         var probe = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();

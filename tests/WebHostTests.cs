@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using LorleTix.Data.ObjectModel;
@@ -69,10 +68,7 @@ public class WebHostTests
     [Fact]
     public async Task AnswersFromContextForwardsUpdatesAndWrapsJsonp()
     {
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
+        int port = DeviceTests.FreePort();
         var device = new Device(port);
         device.Start();
         var host = new LorleTixWifiService();
