@@ -63,6 +63,7 @@ public class ControllerTests : IDisposable
         var stored = Controller.GetCookDataReload(cookId);
         Assert.Single(stored);
         Assert.Equal(Context.LorleTixCookData.Pit_Temp, stored[0].Pit_Temp);
+        Assert.Equal(new[] { Context.LorleTixCookData.Pit_Temp, Context.LorleTixCookData.Food3_Temp }, new[] { Context.Pit_Temp, Context.Food3_Temp });
         Assert.Equal(new[] { "Cook_Temp", "Food1_Temp", "Food2_Temp", "Food3_Temp", "Output_Percent" },
             Context.LorleTixChartPointCollection.Select(p => p.SeriesName));
         Assert.All(Context.LorleTixCurrentChartPointCollection, p => Assert.Equal(stored[0].LorleTixCookDataId, p.CyberCookDataId));

@@ -249,6 +249,10 @@ namespace LorleTixWifiController
                 // stored in the context before that call.
                 Context.LorleTixCookData = _dataCollection.LorleTixCookData;
                 Context.Deg_Units = _dataCollection.LorleTixCookData.Deg_Units;
+                Context.Pit_Temp = _dataCollection.LorleTixCookData.Pit_Temp;
+                Context.Food1_Temp = _dataCollection.LorleTixCookData.Food1_Temp;
+                Context.Food2_Temp = _dataCollection.LorleTixCookData.Food2_Temp;
+                Context.Food3_Temp = _dataCollection.LorleTixCookData.Food3_Temp;
                 // GetChartContext checks LorleTixWebAvailable before it is set true on the next
                 // line. A reading is only saved and charted when an earlier ping or request had
                 // already marked the device available.
