@@ -28,6 +28,9 @@ public class AlarmTests
             var item = form.MainMenuStrip.Items.OfType<ToolStripMenuItem>()
                 .SelectMany(menu => menu.DropDownItems.OfType<ToolStripMenuItem>())
                 .Single(entry => entry.Text == "Test Alarm");
+            // NAudio raises PlaybackStopped through the current context; Mono's WinForms context hands
+            // it to the thread that first made one, which may be an earlier test's thread.
+            SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
             item.PerformClick();
             Assert.False(OpenExclusively(wav)); // the reader holds the file while the sound plays
 

@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using LorleTix.Data.ObjectModel;
 using LorleTix.Data.Providers;
 using LorleTixWifiController;
@@ -46,5 +49,36 @@ public class CookDataTests
             new object[] { saved[0].Notes, saved[0].Annotation, saved[0].AnnotationSeriesId, saved[1].Notes, saved[1].Annotation, saved[1].AnnotationSeriesId });
         Assert.Equal("start", Controller.GetCookDataReload(ribs).Single().Notes);
         Assert.Equal(new[] { "hickory", "cherry" }, new[] { Controller.GetLorleTixCook(brisket).Notes, Controller.GetLorleTixCook(ribs).Notes });
+    }
+
+    static object Member(object owner, string name, params object[] args)
+    {
+        const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+        FieldInfo field = owner.GetType().GetField(name, flags);
+        return field != null ? field.GetValue(owner) : owner.GetType().GetMethod(name, flags).Invoke(owner, args);
+    }
+
+    [Fact]
+    public void GridShowsNoRowsOnceStartEmptiesItsListAndTheCookPickedAgain()
+    {
+        int brisket = LorleTixData.InsertLorleTixCooks("Brisket");
+        for (int i = 0; i < 3; i++)
+            LorleTixData.InsertLorleTixData(new LorleTixCookData { LorleTixCooksId = brisket, CreateDate = DateTime.Now.AddMinutes(i), Pit_Temp = 225 });
+        using (var form = new LorleTixWifiMainForm())
+        {
+            Member(form, "GetDbData");
+            var lookup = (GridLookUpEdit)Member(form, "gridLookUpEditLorleTixCooks");
+            var grid = ((Control)Member(form, "gridControlSavedCooks")).Controls.OfType<DataGridView>().Single();
+            lookup.EditValue = (long)brisket;
+            Assert.Equal(3, grid.Rows.Count);
+
+            // StartCookForm's Start, Reload and Restart, then a click on the second row.
+            Context.LorleTixCookCollection.Clear();
+            Member(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 60, grid.ColumnHeadersHeight + grid.RowTemplate.Height * 3 / 2, 0));
+            Assert.Equal(0, grid.Rows.Count);
+
+            lookup.EditValue = (long)brisket;
+            Assert.Equal(3, grid.Rows.Count);
+        }
     }
 }

@@ -27,7 +27,7 @@ namespace DevExpress.XtraGrid
 
         public GridControl()
         {
-            Grid = new DataGridView
+            Grid = new BoundGrid
             {
                 Dock = DockStyle.Fill,
                 AutoGenerateColumns = false,
@@ -166,6 +166,27 @@ namespace DevExpress.XtraGrid
             if (!Equals(Grid.DataSource, list))
                 Grid.DataSource = list;
         }
+    }
+
+    /// <summary>
+    /// A grid that is bound anew before it paints or takes input when its list no longer holds the rows it
+    /// shows (a list emptied with Clear() tells no one, and Mono's grid throws on a click on a row it lost).
+    /// </summary>
+    class BoundGrid : DataGridView
+    {
+        void Rebind()
+        {
+            IList list = DataSource as IList;
+            if (list != null && list.Count != Rows.Count)
+            {
+                DataSource = null;
+                DataSource = list;
+            }
+        }
+
+        protected override void OnPaint(PaintEventArgs e) { Rebind(); base.OnPaint(e); }
+        protected override void OnMouseDown(MouseEventArgs e) { Rebind(); base.OnMouseDown(e); }
+        protected override void OnKeyDown(KeyEventArgs e) { Rebind(); base.OnKeyDown(e); }
     }
 
     /// <summary>
