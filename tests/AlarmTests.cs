@@ -6,10 +6,8 @@ using System.Windows.Forms;
 using LorleTixWifiController;
 using Xunit;
 
-// Job 9 through the main form's Tools menu: the test-alarm item plays audio/alarm.wav through NAudio's
-// WaveOut (on the sound stand-in) and, once playback stops, the form's clean-up closes the file.
-// The pit and food alarms are decided in the form's private poll tick and kept in its private alarm
-// timers, which no test reaches without reflection; they are checked by running the program.
+// The Tools menu's Test Alarm item plays audio/alarm.wav through NAudio's WaveOut (on the sound
+// stand-in) and, once playback stops, the form's clean-up closes the file.
 [Collection("Serial")]
 public class AlarmTests
 {
