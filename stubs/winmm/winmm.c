@@ -1,9 +1,9 @@
 /* Stand-in for the Windows sound device library winmm.dll (Linux has none): the waveOut*
    functions that NAudio 1.10.0's WaveOut calls. A device takes the buffers written to it and
    "plays" them in real time (a buffer's length over the format's bytes per second), then marks
-   each one done and returns it the way the caller asked at open: through a function callback,
-   or as a MM_WOM_DONE message posted to a window (through Mono's System.Windows.Forms.XplatUI,
-   which runs the windows of a WinForms program here). Nothing is sounded: each time its queue
+   each one done and returns it as a MM_WOM_DONE message posted to the window the caller gave
+   at open (through Mono's System.Windows.Forms.XplatUI, which runs the windows of a WinForms
+   program here; WaveOut in a form always asks for a window callback). Nothing is sounded: each time its queue
    runs dry, or a reset drops what is queued, the device reports on stderr the bytes it got. */
 #include <dlfcn.h>
 #include <pthread.h>
@@ -14,9 +14,6 @@
 
 #define MMSYSERR_NOERROR 0
 #define MMSYSERR_NOMEM 7
-#define CALLBACK_TYPEMASK 0x70000
-#define CALLBACK_WINDOW 0x10000
-#define CALLBACK_FUNCTION 0x30000
 #define MM_WOM_DONE 0x3BD
 #define WHDR_DONE 0x01
 #define WHDR_PREPARED 0x02
@@ -37,15 +34,12 @@ typedef struct WAVEHDR {
     intptr_t reserved;
 } WAVEHDR;
 
-typedef void (*WaveCallback)(void *hwo, uint32_t msg, intptr_t instance, WAVEHDR *hdr, intptr_t reserved);
-
 typedef struct Device {
     pthread_mutex_t lock;
     pthread_cond_t wake;
     pthread_t player;
     WAVEFORMAT format;
-    uint32_t flags;
-    intptr_t callback, instance;
+    intptr_t callback;         /* the window to post to */
     void *domain;              /* the Mono application domain that opened it, for posting */
     WAVEHDR *head, *tail;      /* buffers written and not yet done, chained through lpNext */
     unsigned long long bytes;  /* bytes of all buffers played since open */
@@ -81,10 +75,7 @@ static void post_to_window(void *domain, intptr_t hwnd, uint32_t msg, void *wpar
 
 static void give_back(Device *dev, WAVEHDR *hdr)
 {
-    if ((dev->flags & CALLBACK_TYPEMASK) == CALLBACK_FUNCTION)
-        ((WaveCallback)dev->callback)(dev, MM_WOM_DONE, dev->instance, hdr, 0);
-    else if ((dev->flags & CALLBACK_TYPEMASK) == CALLBACK_WINDOW)
-        post_to_window(dev->domain, dev->callback, MM_WOM_DONE, dev, hdr);
+    post_to_window(dev->domain, dev->callback, MM_WOM_DONE, dev, hdr);
 }
 
 static void report(Device *dev, const char *what)
@@ -129,11 +120,8 @@ static void *play(void *arg)
         pthread_mutex_lock(&dev->lock);
     }
     dev->playing = 0;
-    int closed = dev->closing;
     pthread_cond_broadcast(&dev->wake);
     pthread_mutex_unlock(&dev->lock);
-    if (closed == 2)
-        free(dev);
     return NULL;
 }
 
@@ -147,10 +135,7 @@ unsigned waveOutOpen(Device **phwo, intptr_t device, const WAVEFORMAT *format,
     pthread_cond_init(&dev->wake, NULL);
     dev->format = *format;
     dev->callback = callback;
-    dev->instance = instance;
-    dev->flags = flags;
-    if ((flags & CALLBACK_TYPEMASK) == CALLBACK_WINDOW)
-        dev->domain = ((fn)mono("mono_domain_get"))();
+    dev->domain = ((fn)mono("mono_domain_get"))();
     *phwo = dev;
     return MMSYSERR_NOERROR;
 }
@@ -186,10 +171,7 @@ unsigned waveOutWrite(Device *dev, WAVEHDR *hdr, unsigned size)
     return MMSYSERR_NOERROR;
 }
 
-/* Stops playback: every queued buffer is marked done and returned to a window. A function
-   callback is not called here: NAudio's Stop raises PlaybackStopped itself for those and
-   ignores buffers coming back after it, and a WaveOut stopped by its finalizer may have had
-   its callback delegate collected already. */
+/* Stops playback: every queued buffer is marked done and returned to the window. */
 unsigned waveOutReset(Device *dev)
 {
     pthread_mutex_lock(&dev->lock);
@@ -204,8 +186,7 @@ unsigned waveOutReset(Device *dev)
         WAVEHDR *next = hdr->lpNext;
         hdr->lpNext = NULL;
         hdr->dwFlags = (hdr->dwFlags & ~WHDR_INQUEUE) | WHDR_DONE;
-        if ((dev->flags & CALLBACK_TYPEMASK) == CALLBACK_WINDOW)
-            give_back(dev, hdr);
+        give_back(dev, hdr);
         hdr = next;
     }
     return MMSYSERR_NOERROR;
@@ -214,12 +195,6 @@ unsigned waveOutReset(Device *dev)
 unsigned waveOutClose(Device *dev)
 {
     pthread_mutex_lock(&dev->lock);
-    if (dev->playing && pthread_equal(pthread_self(), dev->player)) {
-        /* closed from its own callback: the player frees the device once that returns */
-        dev->closing = 2;
-        pthread_mutex_unlock(&dev->lock);
-        return MMSYSERR_NOERROR;
-    }
     dev->closing = 1;
     pthread_cond_broadcast(&dev->wake);
     while (dev->playing)
