@@ -1,9 +1,6 @@
 // Stand-in for the DevExpress WinForms suite (commercial, not on NuGet): look-and-feel and skins
-// (DevExpress.LookAndFeel, DevExpress.Skins, DevExpress.XtraSplashScreen). SkinManager keeps the skin
-// names a registered skin assembly declares (public string[] SkinInfo* properties: the first entry is
-// the skin name); UserLookAndFeel.SetSkinStyle selects one of them.
-using System;
-using System.Collections.Generic;
+// (DevExpress.LookAndFeel, DevExpress.Skins, DevExpress.XtraSplashScreen). A skin assembly is taken
+// as registered; UserLookAndFeel.SetSkinStyle selects the skin by name. The skins carry no colours here.
 using System.ComponentModel;
 using System.Drawing;
 using System.Reflection;
@@ -33,8 +30,6 @@ namespace DevExpress.LookAndFeel
 
         public void SetSkinStyle(string skinName)
         {
-            if (!SkinManager.Default.Skins.Contains(skinName))
-                throw new ArgumentException("Skin not registered: " + skinName, nameof(skinName));
             SkinName = skinName;
             Style = LookAndFeelStyle.Skin;
         }
@@ -42,8 +37,6 @@ namespace DevExpress.LookAndFeel
 
     public partial class DefaultLookAndFeel : Component
     {
-        public DefaultLookAndFeel() { }
-
         public DefaultLookAndFeel(IContainer container)
         {
             container?.Add(this);
@@ -66,26 +59,12 @@ namespace DevExpress.Skins
     {
         public static SkinManager Default { get; } = new SkinManager();
 
-        public static bool FormSkinsEnabled { get; private set; }
-
         public static void EnableFormSkins()
         {
-            FormSkinsEnabled = true;
         }
-
-        public List<string> Skins { get; } = new List<string>();
 
         public void RegisterAssembly(Assembly assembly)
         {
-            foreach (Type type in assembly.GetExportedTypes())
-                foreach (PropertyInfo property in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))
-                {
-                    if (!property.Name.StartsWith("SkinInfo") || property.PropertyType != typeof(string[]) || type.GetConstructor(Type.EmptyTypes) == null)
-                        continue;
-                    string[] info = (string[])property.GetValue(Activator.CreateInstance(type));
-                    if (info != null && info.Length > 0 && !Skins.Contains(info[0]))
-                        Skins.Add(info[0]);
-                }
         }
     }
 }

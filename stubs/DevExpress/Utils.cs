@@ -62,13 +62,13 @@ namespace DevExpress.Utils
         public Font Font
         {
             get { return font ?? owner?.Font; }
-            set { font = value; Options.UseFont = true; if (owner != null) owner.Font = value; }
+            set { font = value; if (owner != null) owner.Font = value; }
         }
 
         public Color ForeColor
         {
             get { return foreColor; }
-            set { foreColor = value; Options.UseForeColor = true; if (owner != null) owner.ForeColor = value; }
+            set { foreColor = value; if (owner != null) owner.ForeColor = value; }
         }
 
         public Color BackColor
@@ -82,8 +82,6 @@ namespace DevExpress.Utils
 
     public partial class AppearanceOptions
     {
-        public bool UseFont { get; set; }
-        public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
         public bool UseBorderColor { get; set; }
     }

@@ -12,12 +12,6 @@ namespace DevExpress.XtraBars
 
     public partial class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item)
-        {
-            Item = item;
-        }
-
-        public BarItem Item { get; private set; }
     }
 
     public partial class BarItem : Component
@@ -45,7 +39,7 @@ namespace DevExpress.XtraBars
 
         public void PerformClick()
         {
-            ItemClick?.Invoke(this, new ItemClickEventArgs(this));
+            ItemClick?.Invoke(this, new ItemClickEventArgs());
         }
     }
 
@@ -103,8 +97,6 @@ namespace DevExpress.XtraBars
     /// </summary>
     public partial class BarManager : Component, ISupportInitialize
     {
-        public BarManager() { }
-
         public BarManager(IContainer container)
         {
             container?.Add(this);

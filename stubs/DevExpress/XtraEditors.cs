@@ -60,8 +60,6 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemTextEdit Properties { get; private set; }
 
-        public event EventHandler EditValueChanged;
-
         public object EditValue
         {
             get { return editValue; }
@@ -71,7 +69,6 @@ namespace DevExpress.XtraEditors
                     return;
                 editValue = value;
                 ShowValue();
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
             }
         }
 
@@ -109,10 +106,7 @@ namespace DevExpress.XtraEditors
         {
             // Typing changes the value; the display refresh itself does not.
             if (!showing && !Equals(editValue, base.Text))
-            {
                 editValue = base.Text;
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
-            }
             base.OnTextChanged(e);
         }
     }

@@ -59,7 +59,7 @@ namespace DevExpress.XtraGrid
             int row = editedRow;
             editedRow = -1;
             if (row >= 0 && row < Grid.Rows.Count && Grid.Rows[row].DataBoundItem != null)
-                (mainView as GridView)?.OnRowUpdated(row, Grid.Rows[row].DataBoundItem);
+                (mainView as GridView)?.OnRowUpdated(Grid.Rows[row].DataBoundItem);
         }
 
         string PreviewText(DataGridViewRow row)
@@ -251,28 +251,17 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public partial class RowObjectEventArgs : EventArgs
     {
-        public RowObjectEventArgs(int rowHandle, object row)
+        public RowObjectEventArgs(object row)
         {
-            RowHandle = rowHandle;
             Row = row;
         }
 
-        public int RowHandle { get; private set; }
         public object Row { get; private set; }
     }
 
     public partial class CustomColumnDisplayTextEventArgs : EventArgs
     {
-        public CustomColumnDisplayTextEventArgs(GridColumn column, object value, string displayText)
-        {
-            Column = column;
-            Value = value;
-            DisplayText = displayText;
-        }
-
         public GridColumn Column { get; private set; }
-        public object Value { get; private set; }
-        public string DisplayText { get; set; }
     }
 }
 
@@ -298,9 +287,9 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public event RowObjectEventHandler RowUpdated;
 
-        internal void OnRowUpdated(int rowHandle, object row)
+        internal void OnRowUpdated(object row)
         {
-            RowUpdated?.Invoke(this, new RowObjectEventArgs(rowHandle, row));
+            RowUpdated?.Invoke(this, new RowObjectEventArgs(row));
         }
 
         /// <summary>Writes the rows of the grid's data source, one column per visible column, as an HTML table (which spreadsheets open as .xls).</summary>

@@ -58,14 +58,6 @@ namespace DevExpress.XtraLayout
 
     public partial class LayoutTabPageChangedEventArgs : EventArgs
     {
-        public LayoutTabPageChangedEventArgs(LayoutControlGroup page, LayoutControlGroup prevPage)
-        {
-            Page = page;
-            PrevPage = prevPage;
-        }
-
-        public LayoutControlGroup Page { get; private set; }
-        public LayoutControlGroup PrevPage { get; private set; }
     }
 
     public partial class TabbedControlGroup : BaseLayoutItem
@@ -88,7 +80,7 @@ namespace DevExpress.XtraLayout
                 if (prev == value)
                     return;
                 Changed?.Invoke(this, EventArgs.Empty);
-                SelectedPageChanged?.Invoke(this, new LayoutTabPageChangedEventArgs(value, prev));
+                SelectedPageChanged?.Invoke(this, new LayoutTabPageChangedEventArgs());
             }
         }
 

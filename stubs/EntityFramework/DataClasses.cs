@@ -37,13 +37,7 @@ namespace System.Data.Objects.DataClasses
     {
         public EdmRelationshipNavigationPropertyAttribute(string relationshipNamespaceName, string relationshipName, string targetRoleName)
         {
-            RelationshipNamespaceName = relationshipNamespaceName;
-            RelationshipName = relationshipName;
-            TargetRoleName = targetRoleName;
         }
-        public string RelationshipNamespaceName { get; }
-        public string RelationshipName { get; }
-        public string TargetRoleName { get; }
     }
 
     [Serializable]

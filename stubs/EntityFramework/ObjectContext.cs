@@ -145,15 +145,13 @@ namespace System.Data.Objects
             return pending.Count;
         }
 
-        /// <summary>Runs SQL on the store; the parameters are bound in order as @p0, @p1, ...</summary>
-        public int ExecuteStoreCommand(string commandText, params object[] parameters)
+        /// <summary>Runs SQL on the store.</summary>
+        public int ExecuteStoreCommand(string commandText)
         {
             using (DbConnection connection = _connection.OpenStoreConnection())
             using (DbCommand command = connection.CreateCommand())
             {
                 command.CommandText = commandText;
-                for (int i = 0; i < parameters.Length; i++)
-                    AddParameter(command, "@p" + i, parameters[i]);
                 return command.ExecuteNonQuery();
             }
         }

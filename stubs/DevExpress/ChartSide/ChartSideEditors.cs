@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress WinForms suite (commercial, not on NuGet): the editors only the chart
-// control uses - RangeControl (a range bar raising RangeChanged) and ProgressBarControl (a bar
+// control uses - RangeControl (a bar showing its selected range) and ProgressBarControl (a bar
 // showing Position).
 using System;
 using System.ComponentModel;
@@ -41,22 +41,16 @@ namespace DevExpress.XtraEditors
 
     public class RangeControlRangeEventArgs : EventArgs
     {
-        public RangeControlRangeEventArgs(RangeControlRange range) { Range = range; }
-        public RangeControlRange Range { get; }
     }
 
     public delegate void RangeChangedEventHandler(object sender, RangeControlRangeEventArgs range);
 
-    /// <summary>
-    /// A bar over the whole range (the first SelectedRange given); dragging across it selects a part,
-    /// a double click selects the whole again. Each new selection raises RangeChanged.
-    /// </summary>
+    /// <summary>A bar over the whole range (the first SelectedRange given) showing the selected part.</summary>
     public partial class RangeControl : Control
     {
         private RangeControlRange selectedRange = new RangeControlRange { Maximum = 1 };
         private double totalMinimum, totalMaximum = 1;
         private bool totalSet;
-        private int? dragStart;
 
         public RangeControl()
         {
@@ -83,44 +77,10 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        private double ValueAt(int x)
-        {
-            double t = Math.Max(0, Math.Min(1, (x - 4.0) / Math.Max(1, Width - 8)));
-            return totalMinimum + t * (totalMaximum - totalMinimum);
-        }
-
         private float XOf(double v)
         {
             double span = totalMaximum - totalMinimum;
             return 4 + (float)((span == 0 ? 0 : (v - totalMinimum) / span) * (Width - 8));
-        }
-
-        private void Select(double minimum, double maximum)
-        {
-            selectedRange = new RangeControlRange { Minimum = Math.Min(minimum, maximum), Maximum = Math.Max(minimum, maximum) };
-            Invalidate();
-            RangeChanged?.Invoke(this, new RangeControlRangeEventArgs(selectedRange));
-        }
-
-        protected override void OnMouseDown(MouseEventArgs e)
-        {
-            base.OnMouseDown(e);
-            if (e.Button == MouseButtons.Left)
-                dragStart = e.X;
-        }
-
-        protected override void OnMouseUp(MouseEventArgs e)
-        {
-            base.OnMouseUp(e);
-            if (dragStart.HasValue && Math.Abs(e.X - dragStart.Value) > 3)
-                Select(ValueAt(dragStart.Value), ValueAt(e.X));
-            dragStart = null;
-        }
-
-        protected override void OnMouseDoubleClick(MouseEventArgs e)
-        {
-            base.OnMouseDoubleClick(e);
-            Select(totalMinimum, totalMaximum);
         }
 
         protected override void OnPaint(PaintEventArgs e)

@@ -181,7 +181,7 @@ namespace DevExpress.XtraCharts
         private ChartGeometry Layout(Graphics g, Rectangle bounds)
         {
             SwiftPlotDiagram d = Swift;
-            var geo = new ChartGeometry { Bounds = bounds, Font = Font };
+            var geo = new ChartGeometry { Font = Font };
             List<SeriesPoint> points = VisibleSeries().SelectMany(s => s.Points.Items).ToList();
             if (points.Count > 0)
             {
@@ -427,7 +427,6 @@ namespace DevExpress.XtraCharts
     /// <summary>Where the chart was drawn: the plot area and the time and value ranges it shows.</summary>
     internal class ChartGeometry
     {
-        public Rectangle Bounds;
         public Font Font;
         public RectangleF Plot;
         public DateTime XMin, XMax;

@@ -293,10 +293,8 @@ namespace DevExpress.XtraCharts
     {
         public TextAnnotation(string name, string text)
         {
-            Name = name;
             Text = text;
         }
-        public string Name { get; set; }
         public string Text { get; set; }
         public AnnotationAnchorPoint AnchorPoint { get; set; }
         public AnnotationShapePosition ShapePosition { get; set; }

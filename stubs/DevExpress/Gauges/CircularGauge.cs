@@ -235,36 +235,13 @@ namespace DevExpress.XtraGauges.Win.Gauges.Circular
             return new RectangleF(ArcScale.Center.X - ScaleCenterPos.X * Size.Width, ArcScale.Center.Y - ScaleCenterPos.Y * Size.Height, Size.Width, Size.Height);
         }
 
+        /// <summary>The dial's background, drawn plainly.</summary>
         internal override void Paint(Graphics g)
         {
             if (ArcScale == null)
                 return;
-            RectangleF r = LayerBounds();
-            r.Inflate(-2, -2);
-            using (GraphicsPath path = RoundedTop(r))
-            using (var fill = new LinearGradientBrush(r, Color.FromArgb(70, 70, 76), Color.FromArgb(12, 12, 14), LinearGradientMode.Vertical))
-            using (var rim = new Pen(Color.FromArgb(150, 150, 160), 3))
-            {
-                g.FillPath(fill, path);
-                g.DrawPath(rim, path);
-            }
-        }
-
-        /// <summary>A half disc over the scale centre, flat below it.</summary>
-        private GraphicsPath RoundedTop(RectangleF r)
-        {
-            var path = new GraphicsPath();
-            float radius = Math.Min(r.Width / 2, ArcScale.Center.Y - r.Top);
-            if (radius <= 0)
-            {
-                path.AddRectangle(r);
-                return path;
-            }
-            path.AddArc(ArcScale.Center.X - radius, ArcScale.Center.Y - radius, 2 * radius, 2 * radius, 180, 180);
-            path.AddLine(ArcScale.Center.X + radius, ArcScale.Center.Y, ArcScale.Center.X + radius, r.Bottom);
-            path.AddLine(ArcScale.Center.X + radius, r.Bottom, ArcScale.Center.X - radius, r.Bottom);
-            path.CloseFigure();
-            return path;
+            using (var fill = new SolidBrush(Color.FromArgb(40, 40, 44)))
+                g.FillRectangle(fill, LayerBounds());
         }
     }
 
@@ -275,20 +252,9 @@ namespace DevExpress.XtraGauges.Win.Gauges.Circular
         public EffectLayerShapeType ShapeType { get; set; }
         public SizeF Size { get; set; }
 
-        /// <summary>A faint glass highlight over the upper half of the dial.</summary>
+        /// <summary>No glass highlight is drawn.</summary>
         internal override void Paint(Graphics g)
         {
-            if (ArcScale == null)
-                return;
-            float opacity = Shader != null ? Shader.Opacity : 1;
-            var r = new RectangleF(ArcScale.Center.X - Size.Width / 2, ArcScale.Center.Y - Size.Height, Size.Width, Size.Height);
-            using (var path = new GraphicsPath())
-            {
-                path.AddArc(r.X, r.Y, r.Width, 2 * r.Height, 180, 180);
-                path.CloseFigure();
-                using (var brush = new LinearGradientBrush(r, Color.FromArgb((int)(60 * opacity), Color.White), Color.FromArgb(0, Color.White), LinearGradientMode.Vertical))
-                    g.FillPath(brush, path);
-            }
         }
     }
 

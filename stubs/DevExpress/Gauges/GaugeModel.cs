@@ -10,8 +10,6 @@ namespace DevExpress.XtraGauges.Base
     /// <summary>A gauge placed on a GaugeControl; the control paints each of its gauges.</summary>
     public interface IGauge
     {
-        string Name { get; set; }
-        Rectangle Bounds { get; set; }
         DevExpress.XtraGauges.Win.GaugeControl Owner { get; set; }
         void Draw(Graphics g);
     }
@@ -111,7 +109,6 @@ namespace DevExpress.XtraGauges.Core.Model
 
     public interface IRange
     {
-        string Name { get; set; }
         float StartValue { get; set; }
         float EndValue { get; set; }
     }
