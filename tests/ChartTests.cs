@@ -35,7 +35,7 @@ public class ChartTests : IDisposable
         Context.Pit_Name = Context.Food1_Name = Context.Food2_Name = Context.Food3_Name = string.Empty;
     }
 
-    static T Field<T>(object owner, string name)
+    internal static T Field<T>(object owner, string name)
     {
         return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
     }

@@ -51,13 +51,6 @@ public class CookDataTests
         Assert.Equal(new[] { "hickory", "cherry" }, new[] { Controller.GetLorleTixCook(brisket).Notes, Controller.GetLorleTixCook(ribs).Notes });
     }
 
-    static object Member(object owner, string name, params object[] args)
-    {
-        const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
-        FieldInfo field = owner.GetType().GetField(name, flags);
-        return field != null ? field.GetValue(owner) : owner.GetType().GetMethod(name, flags).Invoke(owner, args);
-    }
-
     [Fact]
     public void GridShowsNoRowsOnceStartEmptiesItsListAndTheCookPickedAgain()
     {
@@ -66,15 +59,16 @@ public class CookDataTests
             LorleTixData.InsertLorleTixData(new LorleTixCookData { LorleTixCooksId = brisket, CreateDate = DateTime.Now.AddMinutes(i), Pit_Temp = 225 });
         using (var form = new LorleTixWifiMainForm())
         {
-            Member(form, "GetDbData");
-            var lookup = (GridLookUpEdit)Member(form, "gridLookUpEditLorleTixCooks");
-            var grid = ((Control)Member(form, "gridControlSavedCooks")).Controls.OfType<DataGridView>().Single();
+            const BindingFlags hidden = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(LorleTixWifiMainForm).GetMethod("GetDbData", hidden).Invoke(form, null);
+            var lookup = ChartTests.Field<GridLookUpEdit>(form, "gridLookUpEditLorleTixCooks");
+            var grid = ChartTests.Field<Control>(form, "gridControlSavedCooks").Controls.OfType<DataGridView>().Single();
             lookup.EditValue = (long)brisket;
             Assert.Equal(3, grid.Rows.Count);
 
             // StartCookForm's Start, Reload and Restart, then a click on the second row.
             Context.LorleTixCookCollection.Clear();
-            Member(grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 60, grid.ColumnHeadersHeight + grid.RowTemplate.Height * 3 / 2, 0));
+            typeof(Control).GetMethod("OnMouseDown", hidden).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 60, grid.ColumnHeadersHeight + grid.RowTemplate.Height * 3 / 2, 0) });
             Assert.Equal(0, grid.Rows.Count);
 
             lookup.EditValue = (long)brisket;

@@ -37,7 +37,6 @@ typedef struct WAVEHDR {
 typedef struct Device {
     pthread_mutex_t lock;
     pthread_cond_t wake;
-    pthread_t player;
     WAVEFORMAT format;
     intptr_t callback;         /* the window to post to */
     void *domain;              /* the Mono application domain that opened it, for posting */
@@ -163,9 +162,10 @@ unsigned waveOutWrite(Device *dev, WAVEHDR *hdr, unsigned size)
         dev->head = hdr;
     dev->tail = hdr;
     if (!dev->playing) {
+        pthread_t player;
         dev->playing = 1;
-        pthread_create(&dev->player, NULL, play, dev);
-        pthread_detach(dev->player);
+        pthread_create(&player, NULL, play, dev);
+        pthread_detach(player);
     }
     pthread_mutex_unlock(&dev->lock);
     return MMSYSERR_NOERROR;

@@ -45,13 +45,9 @@ namespace DevExpress.XtraEditors
 
     public delegate void RangeChangedEventHandler(object sender, RangeControlRangeEventArgs range);
 
-    /// <summary>A bar over the whole range (the first SelectedRange given) showing the selected part.</summary>
+    /// <summary>A bar over the whole range, all of it selected (nothing changes the selection here).</summary>
     public partial class RangeControl : Control
     {
-        private RangeControlRange selectedRange = new RangeControlRange { Maximum = 1 };
-        private double totalMinimum, totalMaximum = 1;
-        private bool totalSet;
-
         public RangeControl()
         {
             SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
@@ -61,27 +57,7 @@ namespace DevExpress.XtraEditors
         public object StyleController { get; set; }
         public event RangeChangedEventHandler RangeChanged;
 
-        public RangeControlRange SelectedRange
-        {
-            get { return selectedRange; }
-            set
-            {
-                selectedRange = value;
-                if (!totalSet)
-                {
-                    totalMinimum = value.Minimum;
-                    totalMaximum = value.Maximum;
-                    totalSet = true;
-                }
-                Invalidate();
-            }
-        }
-
-        private float XOf(double v)
-        {
-            double span = totalMaximum - totalMinimum;
-            return 4 + (float)((span == 0 ? 0 : (v - totalMinimum) / span) * (Width - 8));
-        }
+        public RangeControlRange SelectedRange { get; set; }
 
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -89,15 +65,12 @@ namespace DevExpress.XtraEditors
             Graphics g = e.Graphics;
             g.Clear(Color.FromArgb(40, 40, 44));
             var track = new RectangleF(4, 4, Width - 8, Height - 8);
-            float left = XOf(selectedRange.Minimum), right = XOf(selectedRange.Maximum);
-            using (var shade = new SolidBrush(Color.FromArgb(70, 70, 76)))
             using (var selected = new SolidBrush(Color.FromArgb(90, 120, 160)))
             using (var thumb = new Pen(Color.WhiteSmoke, 3))
             {
-                g.FillRectangle(shade, track);
-                g.FillRectangle(selected, left, track.Top, Math.Max(1, right - left), track.Height);
-                g.DrawLine(thumb, left, track.Top, left, track.Bottom);
-                g.DrawLine(thumb, right, track.Top, right, track.Bottom);
+                g.FillRectangle(selected, track);
+                g.DrawLine(thumb, track.Left, track.Top, track.Left, track.Bottom);
+                g.DrawLine(thumb, track.Right, track.Top, track.Right, track.Bottom);
             }
         }
     }
