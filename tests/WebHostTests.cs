@@ -80,14 +80,15 @@ public class WebHostTests
             Assert.Contains("\"Pit_Name\":\"Smoker\"", Get("GetLorleTixCookSet"));
             Assert.Contains("\"Food2_Temp\":161", Get("GetCurrentLorleTixCooksData"));
 
-            Assert.Contains("\"Pit_Setpoint\":250", Get("UpdateLorleTixCookSet?CookTimer=''&PitName='Pit'&PitSetpoint='250'&Food1Name='Brisket'&Food1Setpoint='195'"
-                + "&Food2Name=''&Food2Setpoint='0'&Food3Name=''&Food3Setpoint='0'"));
+            HttpStatusCode status;
+            string contentType;
+            string updated = Call("POST", "http://localhost:8118/UpdateLorleTixCookSet?CookTimer=''&PitName='Pit'&PitSetpoint='250'&Food1Name='Brisket'"
+                + "&Food1Setpoint='195'&Food2Name=''&Food2Setpoint='0'&Food3Name=''&Food3Setpoint='0'", out status, out contentType, "");
+            Assert.Contains("\"Pit_Setpoint\":250", updated);
             Assert.Equal(250, Context.Pit_Setpoint);
             LorleTixCookSet held = (await ProcessHttpRequests.GetSetpointTaskAsync(Context.IpAddress)).LorleTixCookSet;
             Assert.Equal(new object[] { 250, "Brisket" }, new object[] { held.Pit_Setpoint, held.Food1_Name });
 
-            HttpStatusCode status;
-            string contentType;
             string plain = Get("GetLorleTixCookSet");
             string wrapped = Call("GET", "http://localhost:8118/GetLorleTixCookSet?$callback=cb", out status, out contentType);
             Assert.Equal("cb(" + plain + ")", wrapped);
@@ -104,6 +105,7 @@ public class WebHostTests
     [InlineData("GET", "GetNoSuchThing", null, HttpStatusCode.NotFound)]
     [InlineData("POST", "LorleTixCooks", "{\"CookName\":\"Pork\"}", HttpStatusCode.Forbidden)]
     [InlineData("POST", "GetLorleTixCooks", "{}", HttpStatusCode.MethodNotAllowed)]
+    [InlineData("GET", "UpdateLorleTixCookSet?PitSetpoint='300'", null, HttpStatusCode.MethodNotAllowed)]
     public void RefusesWhatTheServiceDoesNotOffer(string method, string path, string body, HttpStatusCode expected)
     {
         var host = new LorleTixWifiService();

@@ -31,7 +31,7 @@ namespace LorleTix.Data.Providers
         public IEnumerable<LorleTixCook> GetLorleTixCooksById(string cookid)
         {
             var id = Convert.ToInt32(cookid);
-            var ctx = new LorleTixWifiEntities();
+            using (var ctx = new LorleTixWifiEntities())
             try
             {
                 var rslt = from pqtr in ctx.LorleTixCooks.Where(pqtr => pqtr.LorleTixCooksId == id).
@@ -79,7 +79,7 @@ namespace LorleTix.Data.Providers
         [WebGet]
         public IEnumerable<LorleTixCook> GetLorleTixCooks()
         {
-            var ctx = new LorleTixWifiEntities();
+            using (var ctx = new LorleTixWifiEntities())
             try
             {
                 IEnumerable<LorleTixCook> rslt;
@@ -131,7 +131,7 @@ namespace LorleTix.Data.Providers
 
 
 
-        [WebGet]
+        [WebInvoke(Method = "POST")]
         public LorleTixCookSetCompType UpdateLorleTixCookSet(
             string CookTimer,
             string Food1Name,

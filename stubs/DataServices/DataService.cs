@@ -1,6 +1,7 @@
 // Stand-in for WCF Data Services' System.Data.Services (DataService<T>): one catch-all WCF operation that
-// serves the entity sets (public IQueryable properties of T) and the [WebGet] service operations of the
-// service class, as JSON of their scalar properties, under the rights its static InitializeService sets.
+// serves the entity sets (public IQueryable properties of T) and the [WebGet] (GET) and [WebInvoke] (POST)
+// service operations of the service class, as JSON of their scalar properties, under the rights its static
+// InitializeService sets.
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
@@ -58,11 +59,13 @@ namespace System.Data.Services
                     }
                 }
                 var operation = GetType().GetMethod(name, BindingFlags.Public | BindingFlags.Instance);
-                if (operation == null || !operation.IsDefined(typeof(WebGetAttribute), true)
+                var invoke = operation == null ? null : (WebInvokeAttribute)Attribute.GetCustomAttribute(operation, typeof(WebInvokeAttribute));
+                if (operation == null || (invoke == null && !operation.IsDefined(typeof(WebGetAttribute), true))
                     || configuration.GetServiceOperationRights(name) == ServiceOperationRights.None)
                     return Error(response, HttpStatusCode.NotFound, "Resource not found for the segment '" + name + "'.");
-                if (!isGet)
-                    return Error(response, HttpStatusCode.MethodNotAllowed, "The service operation '" + name + "' answers GET only.");
+                var method = invoke == null ? "GET" : invoke.Method ?? "POST";
+                if (request.Method != method)
+                    return Error(response, HttpStatusCode.MethodNotAllowed, "The service operation '" + name + "' answers " + method + " only.");
                 var arguments = operation.GetParameters()
                     .Select(p => Bind(match.QueryParameters[p.Name], p.ParameterType)).ToArray();
                 try
