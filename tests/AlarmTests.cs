@@ -17,8 +17,10 @@ public class AlarmTests
         catch (IOException) { return false; }
     }
 
-    [Fact]
-    public void TestAlarmItemPlaysTheAlarmSoundToItsEnd()
+    [Theory]
+    [InlineData(1)]
+    [InlineData(2)] // clicked again while the first sound plays
+    public void TestAlarmItemPlaysTheAlarmSoundToItsEnd(int clicks)
     {
         string wav = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "audio", "alarm.wav");
         using (var form = new LorleTixWifiMainForm())
@@ -26,10 +28,14 @@ public class AlarmTests
             var item = form.MainMenuStrip.Items.OfType<ToolStripMenuItem>()
                 .SelectMany(menu => menu.DropDownItems.OfType<ToolStripMenuItem>())
                 .Single(entry => entry.Text == "Test Alarm");
-            // NAudio raises PlaybackStopped through the current context; Mono's WinForms context hands
-            // it to the thread that first made one, which may be an earlier test's thread.
-            SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
-            item.PerformClick();
+            // NAudio raises PlaybackStopped through the context current when the player is made. Each
+            // player's window installs Mono's WinForms context, which hands it to the thread that first
+            // made one, which may be an earlier test's thread.
+            for (int i = 0; i < clicks; i++)
+            {
+                SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
+                item.PerformClick();
+            }
             Assert.False(OpenExclusively(wav)); // the reader holds the file while the sound plays
 
             var until = DateTime.UtcNow.AddSeconds(10);

@@ -28,6 +28,7 @@ public class ChartTests : IDisposable
     public void Dispose()
     {
         Context.LorleTixWebAvailable = false;
+        Context.Deg_Units = 1;
         Context.Food2_SeriesDisplay = true;
         Context.Pit_Setpoint = 225;
         Context.Food1_Setpoint = 195;
@@ -125,6 +126,9 @@ public class ChartTests : IDisposable
         Assert.Equal(250, Field<ArcScaleComponent>(chart, "arcScaleComponentPit").Ranges[1].StartValue);
         Assert.Equal(40, Field<ProgressBarControl>(chart, "progressBarControl1").Position);
         Assert.Equal("Fan Output 40%", Field<LabelControl>(chart, "labelControlFanOutput").Text);
+        Context.Deg_Units = 0; // Celsius scales start at -5: 12 is shown as it is
+        chart.UpdateChart(true);
+        Assert.Equal(12, Field<ArcScaleNeedleComponent>(chart, "arcScaleNeedleComponentFood1").Value);
 
         chart.UpdateChart(false);
         Assert.Equal(0, Field<ArcScaleNeedleComponent>(chart, "arcScaleNeedleComponentPit").Value);

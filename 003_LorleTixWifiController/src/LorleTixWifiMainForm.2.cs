@@ -170,6 +170,7 @@ namespace LorleTixWifiController
                         process.StartInfo.Verb = "Open";
                         process.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
                         process.Start();
+                        process.Dispose();
                     }
                 }
             }
@@ -182,7 +183,9 @@ namespace LorleTixWifiController
 
         private void BeginPlayback(string filename)
         {
-            // Each call replaces the player and reader fields; CleanUp runs when playback stops.
+            // Each call disposes the player and reader still playing before it replaces them;
+            // CleanUp runs when the current player stops.
+            CleanUp();
             this.wavePlayer = CreateWavePlayer();
             this.file = new AudioFileReader(filename);
             this.file.Volume = 1f;
@@ -195,6 +198,7 @@ namespace LorleTixWifiController
             string baseDir = AppDomain.CurrentDomain.BaseDirectory;
             string file = baseDir + @"\audio\alarm.wav";
 
+            CleanUp();
             this.wavePlayer = CreateWavePlayer();
             this.file = new AudioFileReader(file);
             this.file.Volume = 1f;
@@ -206,7 +210,8 @@ namespace LorleTixWifiController
 
         private void wavePlayer_PlaybackStopped(object sender, EventArgs e)
         {
-            CleanUp();
+            if (sender == this.wavePlayer)
+                CleanUp();
         }
         /// <summary>
         /// The null checks and resets let this run more than once without disposing twice.

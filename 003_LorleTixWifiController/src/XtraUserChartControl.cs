@@ -40,6 +40,9 @@ namespace LorleTixWifiController
         private static SolidBrush WatermarkBrush;
         private static Font WatermarkFont;
         private static StringFormat WatermarkStringFormat;
+        // Made once: SetChartControl runs on every chart update.
+        private static readonly Font AxisYTitleFont = new Font("Tahoma", 10);
+        private static readonly Font AxisXTitleFont = new Font("Tahoma", 8);
         private LayoutControl layoutControl1;
         private LayoutControlGroup layoutControlGroup1;
         private EmptySpaceItem emptySpaceItem2;
@@ -325,18 +328,19 @@ namespace LorleTixWifiController
         }
 
         /// <summary>
-        /// Readings below 25 are raised to 25, the Fahrenheit MinValue of the scales: 12 shows as
-        /// 25, 180 stays 180.
+        /// Readings below the scales' MinValue are raised to it: 25 in Fahrenheit, -5 in Celsius,
+        /// as SetGaugeRanges sets them. In Fahrenheit 12 shows as 25, 180 stays 180.
         /// </summary>
         static int MinNeedleValue(int value)
         {
-            if (value < 25)
-                return 25;
+            int min = Context.Deg_Units == 1 ? 25 : -5;
+            if (value < min)
+                return min;
             return value;
         }
 
         /// <summary>
-        /// Needle values are floored at 25 by MinNeedleValue. Resetting each needle's cached
+        /// Needle values are floored at the scales' MinValue by MinNeedleValue. Resetting each needle's cached
         /// rendered image makes the refresh draw the new position rather than the cached picture.
         /// </summary>
         private void SetScaleNeedleValues()
@@ -561,14 +565,14 @@ namespace LorleTixWifiController
         {
             Diagram.AxisY.Title.Text = string.Format("Fan % / Temperature ({0})", (Context.Deg_Units == 1 ? "F" : "C"));
             Diagram.AxisY.Title.Alignment = StringAlignment.Center;
-            Diagram.AxisY.Title.Font = new Font("Tahoma", 10);
+            Diagram.AxisY.Title.Font = AxisYTitleFont;
             Diagram.AxisY.Title.Visible = true;
             Diagram.AxisY.Color = Color.Red;
             Diagram.AxisY.Title.TextColor = Color.FromArgb(153, 0, 0);
 
             Diagram.AxisX.Title.Text = "***  Controller Cook Time  ***";
             Diagram.AxisX.Title.Alignment = StringAlignment.Center;
-            Diagram.AxisX.Title.Font = new Font("Tahoma", 8);
+            Diagram.AxisX.Title.Font = AxisXTitleFont;
             Diagram.AxisX.Title.Visible = false;
 
             Diagram.AxisX.DateTimeOptions.Format = (DateTimeFormat)Context.ChartDatetimeFormat;
