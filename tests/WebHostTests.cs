@@ -84,6 +84,7 @@ public class WebHostTests
             string contentType;
             string updated = Call("POST", "http://localhost:8118/UpdateLorleTixCookSet?CookTimer=''&PitName='Pit'&PitSetpoint='250'&Food1Name='Brisket'"
                 + "&Food1Setpoint='195'&Food2Name=''&Food2Setpoint='0'&Food3Name=''&Food3Setpoint='0'", out status, out contentType, "");
+            Assert.Equal(HttpStatusCode.OK, status);
             Assert.Contains("\"Pit_Setpoint\":250", updated);
             Assert.Equal(250, Context.Pit_Setpoint);
             LorleTixCookSet held = (await ProcessHttpRequests.GetSetpointTaskAsync(Context.IpAddress)).LorleTixCookSet;
