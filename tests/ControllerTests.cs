@@ -66,7 +66,7 @@ public class ControllerTests : IDisposable
         Assert.Equal(new[] { Context.LorleTixCookData.Pit_Temp, Context.LorleTixCookData.Food3_Temp }, new[] { Context.Pit_Temp, Context.Food3_Temp });
         Assert.Equal(new[] { "Cook_Temp", "Food1_Temp", "Food2_Temp", "Food3_Temp", "Output_Percent" },
             Context.LorleTixChartPointCollection.Select(p => p.SeriesName));
-        Assert.All(Context.LorleTixCurrentChartPointCollection, p => Assert.Equal(stored[0].LorleTixCookDataId, p.CyberCookDataId));
+        Assert.All(Context.LorleTixCurrentChartPointCollection, p => Assert.Equal(stored[0].LorleTixCookDataId, p.LorleTixCookDataId));
         Assert.Equal(RunningStateColor.Green, Context.RunningState);
 
         Context.IpAddress = closedIp;

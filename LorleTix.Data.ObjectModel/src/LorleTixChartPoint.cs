@@ -8,14 +8,14 @@ namespace LorleTix.Data.ObjectModel
     /// </summary>
     public class LorleTixChartPoint
     {
-        public int CyberCookDataId { get; set; }
+        public int LorleTixCookDataId { get; set; }
         public string SeriesName { get; set; }
         public DateTime CreateDate { get; set; }
         public int Value { get; set; }
 
         public LorleTixChartPoint()
         {
-            this.CyberCookDataId = 0;
+            this.LorleTixCookDataId = 0;
             this.SeriesName = string.Empty;
             this.CreateDate = DateTime.MinValue;
             this.Value = 0;

@@ -34,13 +34,13 @@ namespace LorleTix.Data.Providers
             using (var ctx = new LorleTixWifiEntities())
             try
             {
-                var rslt = from pqtr in ctx.LorleTixCooks.Where(pqtr => pqtr.LorleTixCooksId == id).
+                var rslt = from cook in ctx.LorleTixCooks.Where(cook => cook.LorleTixCooksId == id).
                     ToList()
                            select new LorleTixCook
                                {
-                                   CookName = pqtr.CookName,
-                                   CreateDate = pqtr.CreateDate,
-                                   LorleTixCooksId = pqtr.LorleTixCooksId
+                                   CookName = cook.CookName,
+                                   CreateDate = cook.CreateDate,
+                                   LorleTixCooksId = cook.LorleTixCooksId
                                };
                 return rslt.ToList();
             }
@@ -83,12 +83,12 @@ namespace LorleTix.Data.Providers
             try
             {
                 IEnumerable<LorleTixCook> rslt;
-                rslt = from pqtr in ctx.LorleTixCooks.Select(pqtr => pqtr).ToList()
+                rslt = from cook in ctx.LorleTixCooks.Select(cook => cook).ToList()
                            select new LorleTixCook
                            {
-                               CookName = pqtr.CookName,
-                               CreateDate = pqtr.CreateDate,
-                               LorleTixCooksId = pqtr.LorleTixCooksId
+                               CookName = cook.CookName,
+                               CreateDate = cook.CreateDate,
+                               LorleTixCooksId = cook.LorleTixCooksId
                            };
 
                 return rslt.ToList();

@@ -100,9 +100,9 @@ namespace LorleTixWifiController
         /// In addition to the cook names, the cook IDs, sart time, stop time, and session notes are retrieved
         /// </summary>
         /// <returns>A collection from the Local datbase containing the retireved cook</returns>
-        public static LorleTixCooks GetLorleTixCook(int lorleTixCookIsd)
+        public static LorleTixCooks GetLorleTixCook(int lorleTixCookId)
         {
-            return LorleTixData.GetLorleTixCook(lorleTixCookIsd);
+            return LorleTixData.GetLorleTixCook(lorleTixCookId);
         }
 
 
@@ -165,11 +165,11 @@ namespace LorleTixWifiController
                 // Each stored reading adds five points, one per series, named the same as in
                 // GetChartContext. For example, 100 readings add 500 points. They are appended to
                 // whatever the collection already holds.
-                Context.LorleTixChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = item.CreateDate, CyberCookDataId = item.LorleTixCookDataId, SeriesName = "Cook_Temp", Value = item.Pit_Temp });
-                Context.LorleTixChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = item.CreateDate, CyberCookDataId = item.LorleTixCookDataId, SeriesName = "Food1_Temp", Value = item.Food1_Temp });
-                Context.LorleTixChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = item.CreateDate, CyberCookDataId = item.LorleTixCookDataId, SeriesName = "Food2_Temp", Value = item.Food2_Temp });
-                Context.LorleTixChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = item.CreateDate, CyberCookDataId = item.LorleTixCookDataId, SeriesName = "Food3_Temp", Value = item.Food3_Temp });
-                Context.LorleTixChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = item.CreateDate, CyberCookDataId = item.LorleTixCookDataId, SeriesName = "Output_Percent", Value = (int)item.Output_Percent });
+                Context.LorleTixChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = item.CreateDate, LorleTixCookDataId = item.LorleTixCookDataId, SeriesName = "Cook_Temp", Value = item.Pit_Temp });
+                Context.LorleTixChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = item.CreateDate, LorleTixCookDataId = item.LorleTixCookDataId, SeriesName = "Food1_Temp", Value = item.Food1_Temp });
+                Context.LorleTixChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = item.CreateDate, LorleTixCookDataId = item.LorleTixCookDataId, SeriesName = "Food2_Temp", Value = item.Food2_Temp });
+                Context.LorleTixChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = item.CreateDate, LorleTixCookDataId = item.LorleTixCookDataId, SeriesName = "Food3_Temp", Value = item.Food3_Temp });
+                Context.LorleTixChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = item.CreateDate, LorleTixCookDataId = item.LorleTixCookDataId, SeriesName = "Output_Percent", Value = (int)item.Output_Percent });
 
             }
         }
@@ -203,21 +203,21 @@ namespace LorleTixWifiController
                     //record data record
                     lorleTixCookDataId = LorleTixData.InsertLorleTixData(Context.LorleTixCookData);
 
-                    Context.LorleTixChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = Context.LorleTixCookData.CreateDate, CyberCookDataId = lorleTixCookDataId, SeriesName = "Cook_Temp", Value = Context.LorleTixCookData.Pit_Temp });
-                    Context.LorleTixChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = Context.LorleTixCookData.CreateDate, CyberCookDataId = lorleTixCookDataId, SeriesName = "Food1_Temp", Value = Context.LorleTixCookData.Food1_Temp });
-                    Context.LorleTixChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = Context.LorleTixCookData.CreateDate, CyberCookDataId = lorleTixCookDataId, SeriesName = "Food2_Temp", Value = Context.LorleTixCookData.Food2_Temp });
-                    Context.LorleTixChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = Context.LorleTixCookData.CreateDate, CyberCookDataId = lorleTixCookDataId, SeriesName = "Food3_Temp", Value = Context.LorleTixCookData.Food3_Temp });
+                    Context.LorleTixChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = Context.LorleTixCookData.CreateDate, LorleTixCookDataId = lorleTixCookDataId, SeriesName = "Cook_Temp", Value = Context.LorleTixCookData.Pit_Temp });
+                    Context.LorleTixChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = Context.LorleTixCookData.CreateDate, LorleTixCookDataId = lorleTixCookDataId, SeriesName = "Food1_Temp", Value = Context.LorleTixCookData.Food1_Temp });
+                    Context.LorleTixChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = Context.LorleTixCookData.CreateDate, LorleTixCookDataId = lorleTixCookDataId, SeriesName = "Food2_Temp", Value = Context.LorleTixCookData.Food2_Temp });
+                    Context.LorleTixChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = Context.LorleTixCookData.CreateDate, LorleTixCookDataId = lorleTixCookDataId, SeriesName = "Food3_Temp", Value = Context.LorleTixCookData.Food3_Temp });
                     // The cast drops any fractional part, so an output of 37.8 is charted as 37.
-                    Context.LorleTixChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = Context.LorleTixCookData.CreateDate, CyberCookDataId = lorleTixCookDataId, SeriesName = "Output_Percent", Value = (int)Context.LorleTixCookData.Output_Percent });
+                    Context.LorleTixChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = Context.LorleTixCookData.CreateDate, LorleTixCookDataId = lorleTixCookDataId, SeriesName = "Output_Percent", Value = (int)Context.LorleTixCookData.Output_Percent });
 
                     // This collection holds only the latest reading's five points.
                     // LorleTixChartPointCollection keeps every point.
                     Context.LorleTixCurrentChartPointCollection.Clear();
-                    Context.LorleTixCurrentChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = Context.LorleTixCookData.CreateDate, CyberCookDataId = lorleTixCookDataId, SeriesName = "Cook_Temp", Value = Context.LorleTixCookData.Pit_Temp });
-                    Context.LorleTixCurrentChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = Context.LorleTixCookData.CreateDate, CyberCookDataId = lorleTixCookDataId, SeriesName = "Food1_Temp", Value = Context.LorleTixCookData.Food1_Temp });
-                    Context.LorleTixCurrentChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = Context.LorleTixCookData.CreateDate, CyberCookDataId = lorleTixCookDataId, SeriesName = "Food2_Temp", Value = Context.LorleTixCookData.Food2_Temp });
-                    Context.LorleTixCurrentChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = Context.LorleTixCookData.CreateDate, CyberCookDataId = lorleTixCookDataId, SeriesName = "Food3_Temp", Value = Context.LorleTixCookData.Food3_Temp });
-                    Context.LorleTixCurrentChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = Context.LorleTixCookData.CreateDate, CyberCookDataId = lorleTixCookDataId, SeriesName = "Output_Percent", Value = (int)Context.LorleTixCookData.Output_Percent });
+                    Context.LorleTixCurrentChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = Context.LorleTixCookData.CreateDate, LorleTixCookDataId = lorleTixCookDataId, SeriesName = "Cook_Temp", Value = Context.LorleTixCookData.Pit_Temp });
+                    Context.LorleTixCurrentChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = Context.LorleTixCookData.CreateDate, LorleTixCookDataId = lorleTixCookDataId, SeriesName = "Food1_Temp", Value = Context.LorleTixCookData.Food1_Temp });
+                    Context.LorleTixCurrentChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = Context.LorleTixCookData.CreateDate, LorleTixCookDataId = lorleTixCookDataId, SeriesName = "Food2_Temp", Value = Context.LorleTixCookData.Food2_Temp });
+                    Context.LorleTixCurrentChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = Context.LorleTixCookData.CreateDate, LorleTixCookDataId = lorleTixCookDataId, SeriesName = "Food3_Temp", Value = Context.LorleTixCookData.Food3_Temp });
+                    Context.LorleTixCurrentChartPointCollection.Add(new LorleTixChartPoint() { CreateDate = Context.LorleTixCookData.CreateDate, LorleTixCookDataId = lorleTixCookDataId, SeriesName = "Output_Percent", Value = (int)Context.LorleTixCookData.Output_Percent });
 
                 }
             }

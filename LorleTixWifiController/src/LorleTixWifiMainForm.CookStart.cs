@@ -20,7 +20,7 @@ namespace LorleTixWifiController
 {
     public partial class LorleTixWifiMainForm : DevExpress.XtraEditors.XtraForm
     {
-        private async void btnStartCook_ItemClick(object sender, ItemClickEventArgs e)
+        private async void iStartRestart_ItemClick(object sender, ItemClickEventArgs e)
         {
             await StartCookForm();
         }

@@ -10,7 +10,7 @@ namespace LorleTixWifiController
     public partial class LorleTixWifiMainForm
     {
         private DevExpress.XtraBars.BarSubItem mTools;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem4;
+        private DevExpress.XtraBars.BarButtonItem iTestAlarm;
         private DevExpress.XtraBars.BarButtonItem barIpAddress;
 
         /// <summary>
@@ -28,11 +28,11 @@ namespace LorleTixWifiController
             this.mFile = new DevExpress.XtraBars.BarSubItem();
             this.mTools = new DevExpress.XtraBars.BarSubItem();
             this.iStartRestart = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem3 = new DevExpress.XtraBars.BarButtonItem();
+            this.iStop = new DevExpress.XtraBars.BarButtonItem();
             this.iSettings = new DevExpress.XtraBars.BarButtonItem();
             this.iPrintChart = new DevExpress.XtraBars.BarButtonItem();
             this.iExit = new DevExpress.XtraBars.BarButtonItem();
-            this.barButtonItem4 = new DevExpress.XtraBars.BarButtonItem();
+            this.iTestAlarm = new DevExpress.XtraBars.BarButtonItem();
             this.barIpAddress = new DevExpress.XtraBars.BarButtonItem();
             this.barRestartStatus = new DevExpress.XtraBars.BarStaticItem();
             this.defaultLookAndFeel1 = new DevExpress.LookAndFeel.DefaultLookAndFeel(this.components);
@@ -130,21 +130,21 @@ namespace LorleTixWifiController
             this.mFile.Caption = "File";
             this.mFile.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.iStartRestart),
-            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem3),
+            new DevExpress.XtraBars.LinkPersistInfo(this.iStop),
             new DevExpress.XtraBars.LinkPersistInfo(this.iSettings, true),
             new DevExpress.XtraBars.LinkPersistInfo(this.iPrintChart),
             new DevExpress.XtraBars.LinkPersistInfo(this.iExit, true)});
             this.mTools.Caption = "Tools";
             this.mTools.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
             new DevExpress.XtraBars.LinkPersistInfo(this.barIpAddress),
-            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItem4)});
+            new DevExpress.XtraBars.LinkPersistInfo(this.iTestAlarm)});
             this.iStartRestart.Caption = "Start/Restart";
-            this.barButtonItem3.Caption = "Stop";
+            this.iStop.Caption = "Stop";
             this.iSettings.Caption = "Settings";
             this.iPrintChart.Caption = "Print Chart";
             this.iExit.Caption = "Exit";
             this.barIpAddress.Caption = "Refresh from Device";
-            this.barButtonItem4.Caption = "Test Alarm";
+            this.iTestAlarm.Caption = "Test Alarm";
             this.barRestartStatus.Caption = "";
             this.bar2.BarName = "Main menu";
             this.bar2.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
@@ -158,8 +158,8 @@ namespace LorleTixWifiController
             this.barManager.Bars.AddRange(new DevExpress.XtraBars.Bar[] { this.bar2, this.bar1 });
             this.barManager.Form = this;
             this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
-            this.mFile, this.mTools, this.iStartRestart, this.barButtonItem3, this.iSettings, this.iPrintChart,
-            this.iExit, this.barIpAddress, this.barButtonItem4, this.barRestartStatus});
+            this.mFile, this.mTools, this.iStartRestart, this.iStop, this.iSettings, this.iPrintChart,
+            this.iExit, this.barIpAddress, this.iTestAlarm, this.barRestartStatus});
             this.barManager.MainMenu = this.bar2;
             this.barManager.StatusBar = this.bar1;
             //
@@ -323,7 +323,7 @@ namespace LorleTixWifiController
             this.Load += new System.EventHandler(this.LorleTixWifiMainForm_Load);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.LorleTixWifiMainForm_FormClosing);
             this.Resize += new System.EventHandler(this.LorleTixWifiMainForm_Resize);
-            this.timerController.Tick += new System.EventHandler(this.timerActual_Elapsed);
+            this.timerController.Tick += new System.EventHandler(this.timerController_Tick);
             this.timerActual.Tick += new System.EventHandler(this.timerActual_Tick);
             this.timerUpdateGraph.Tick += new System.EventHandler(this.timerUpdateGraph_Tick);
             this.timerReconnect.Tick += new System.EventHandler(this.timerReconnect_Tick);
@@ -350,14 +350,14 @@ namespace LorleTixWifiController
             this.ckAlarmFood3.CheckStateChanged += new System.EventHandler(this.ckAlarmFood3_CheckStateChanged);
             this.gridLookUpEditLorleTixCooks.EditValueChanged += new System.EventHandler(this.gridLookUpEditLorleTixCooks_EditValueChanged);
             this.gridViewSavedCooks.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.gridViewSavedCooks_RowUpdated);
-            this.gcRunningState.Click += new System.EventHandler(this.gaugeControl1_Click);
+            this.gcRunningState.Click += new System.EventHandler(this.gcRunningState_Click);
             this.tabbedControlGroup.SelectedPageChanged += new DevExpress.XtraLayout.LayoutTabPageChangedEventHandler(this.tabbedControlGroup_SelectedPageChanged);
-            this.iStartRestart.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnStartCook_ItemClick);
+            this.iStartRestart.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.iStartRestart_ItemClick);
             this.iSettings.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.iSettings_ItemClick);
             this.iPrintChart.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.iPrintChart_ItemClick);
             this.iExit.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.iExit_ItemClick);
-            this.barButtonItem3.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem3_ItemClick);
-            this.barButtonItem4.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem4_ItemClick);
+            this.iStop.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.iStop_ItemClick);
+            this.iTestAlarm.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.iTestAlarm_ItemClick);
             this.barIpAddress.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barIpAddress_ItemClick);
         }
 

@@ -70,7 +70,7 @@ namespace LorleTixWifiController
                 chartControlDx1.SetGaugeInfo();
             }
         }
-        private async void barButtonItem3_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private async void iStop_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             StopCook();
         }
@@ -235,7 +235,7 @@ namespace LorleTixWifiController
             return new WaveOut();
         }
 
-        private void barButtonItem4_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void iTestAlarm_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             BeginPlayback();
         }

@@ -58,7 +58,7 @@ namespace LorleTixWifiController
             }
         }
 
-        private async void timerActual_Elapsed(object sender, EventArgs e)
+        private async void timerController_Tick(object sender, EventArgs e)
         {
             if (!closing)
             {
@@ -141,8 +141,8 @@ namespace LorleTixWifiController
                                 //Food 2 Temp Offset
                                 if (ckAlarmFood2.Checked)
                                 {
-                                    var food1_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood2Offset.EditValue, -1));
-                                    if (Context.LorleTixCookData.Food2_Temp >= food1_offset)
+                                    var food2_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood2Offset.EditValue, -1));
+                                    if (Context.LorleTixCookData.Food2_Temp >= food2_offset)
                                     {
                                         timerAlarmFood2.Enabled = true;
                                     }
@@ -155,8 +155,8 @@ namespace LorleTixWifiController
                                 //Food 3 Temp Offset
                                 if (ckAlarmFood3.Checked)
                                 {
-                                    var food1_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood3Offset.EditValue, -1));
-                                    if (Context.LorleTixCookData.Food3_Temp >= food1_offset)
+                                    var food3_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood3Offset.EditValue, -1));
+                                    if (Context.LorleTixCookData.Food3_Temp >= food3_offset)
                                     {
                                         timerAlarmFood3.Enabled = true;
                                     }
@@ -206,8 +206,8 @@ namespace LorleTixWifiController
                             //Food 2 Temp Offset
                             if (ckAlarmFood2.Checked)
                             {
-                                var food1_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood2Offset.EditValue, -1));
-                                if (Context.LorleTixCookData.Food2_Temp >= food1_offset)
+                                var food2_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood2Offset.EditValue, -1));
+                                if (Context.LorleTixCookData.Food2_Temp >= food2_offset)
                                 {
                                     timerAlarmFood2.Enabled = true;
                                 }
@@ -220,8 +220,8 @@ namespace LorleTixWifiController
                             //Food 3 Temp Offset
                             if (ckAlarmFood3.Checked)
                             {
-                                var food1_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood3Offset.EditValue, -1));
-                                if (Context.LorleTixCookData.Food3_Temp >= food1_offset)
+                                var food3_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood3Offset.EditValue, -1));
+                                if (Context.LorleTixCookData.Food3_Temp >= food3_offset)
                                 {
                                     timerAlarmFood3.Enabled = true;
                                 }
@@ -277,8 +277,8 @@ namespace LorleTixWifiController
                                 //Food 2 Temp Offset
                                 if (ckAlarmFood2.Checked)
                                 {
-                                    var food1_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood2Offset.EditValue, -1));
-                                    if (Context.LorleTixCookData.Food2_Temp >= food1_offset)
+                                    var food2_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood2Offset.EditValue, -1));
+                                    if (Context.LorleTixCookData.Food2_Temp >= food2_offset)
                                     {
                                         timerAlarmFood2.Enabled = true;
                                     }
@@ -291,8 +291,8 @@ namespace LorleTixWifiController
                                 //Food 3 Temp Offset
                                 if (ckAlarmFood3.Checked)
                                 {
-                                    var food1_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood3Offset.EditValue, -1));
-                                    if (Context.LorleTixCookData.Food3_Temp >= food1_offset)
+                                    var food3_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood3Offset.EditValue, -1));
+                                    if (Context.LorleTixCookData.Food3_Temp >= food3_offset)
                                     {
                                         timerAlarmFood3.Enabled = true;
                                     }
@@ -342,8 +342,8 @@ namespace LorleTixWifiController
                             //Food 2 Temp Offset
                             if (ckAlarmFood2.Checked)
                             {
-                                var food1_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood2Offset.EditValue, -1));
-                                if (Context.LorleTixCookData.Food2_Temp >= food1_offset)
+                                var food2_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood2Offset.EditValue, -1));
+                                if (Context.LorleTixCookData.Food2_Temp >= food2_offset)
                                 {
                                     timerAlarmFood2.Enabled = true;
                                 }
@@ -356,8 +356,8 @@ namespace LorleTixWifiController
                             //Food 3 Temp Offset
                             if (ckAlarmFood3.Checked)
                             {
-                                var food1_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood3Offset.EditValue, -1));
-                                if (Context.LorleTixCookData.Food3_Temp >= food1_offset)
+                                var food3_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood3Offset.EditValue, -1));
+                                if (Context.LorleTixCookData.Food3_Temp >= food3_offset)
                                 {
                                     timerAlarmFood3.Enabled = true;
                                 }

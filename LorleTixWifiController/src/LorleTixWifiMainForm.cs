@@ -120,7 +120,7 @@ namespace LorleTixWifiController
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem21;
         private DevExpress.XtraEditors.TextEdit txtTimer_Curr_Setpoint;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem22;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem3;
+        private DevExpress.XtraBars.BarButtonItem iStop;
         private DevExpress.XtraLayout.EmptySpaceItem emptySpaceItem27;
         private System.Windows.Forms.Timer timerActual;
         private System.Windows.Forms.Timer timerUpdateGraph;
@@ -329,7 +329,7 @@ namespace LorleTixWifiController
         /// any other index is left alone. The index is always written back from the enum value, so
         /// the indicator and Context.RunningState agree.
         /// </summary>
-        private void gaugeControl1_Click(object sender, EventArgs e)
+        private void gcRunningState_Click(object sender, EventArgs e)
         {
             if (sicRunningState.StateIndex == 3)
             {

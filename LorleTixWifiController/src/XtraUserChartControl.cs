@@ -35,7 +35,7 @@ namespace LorleTixWifiController
         // hold the tool tip location
         protected ChartHitInfo HitInfo = null; // Save ChartHitInfo 
         // for use at MouseUp.
-        protected DiagramCoordinates p = null; // Store the mouse coordinates
+        protected DiagramCoordinates diagramCoordinates = null; // Store the mouse coordinates
 
         private static SolidBrush WatermarkBrush;
         private static Font WatermarkFont;
@@ -281,27 +281,27 @@ namespace LorleTixWifiController
                 {
                     case "Cook_Temp":
                         sp = new SeriesPoint(pt.CreateDate, pt.Value);
-                        sp.Tag = pt.CyberCookDataId;
+                        sp.Tag = pt.LorleTixCookDataId;
                         Series_Cook_Temp.Points.Add(sp);
                         break;
                     case "Food1_Temp":
                         sp = new SeriesPoint(pt.CreateDate, pt.Value);
-                        sp.Tag = pt.CyberCookDataId;
+                        sp.Tag = pt.LorleTixCookDataId;
                         Series_Food1_Temp.Points.Add(sp);
                         break;
                     case "Food2_Temp":
                         sp = new SeriesPoint(pt.CreateDate, pt.Value);
-                        sp.Tag = pt.CyberCookDataId;
+                        sp.Tag = pt.LorleTixCookDataId;
                         Series_Food2_Temp.Points.Add(sp);
                         break;
                     case "Food3_Temp":
                         sp = new SeriesPoint(pt.CreateDate, pt.Value);
-                        sp.Tag = pt.CyberCookDataId;
+                        sp.Tag = pt.LorleTixCookDataId;
                         Series_Food3_Temp.Points.Add(sp);
                         break;
                     case "Output_Percent":
                         sp = new SeriesPoint(pt.CreateDate, pt.Value);
-                        sp.Tag = pt.CyberCookDataId;
+                        sp.Tag = pt.LorleTixCookDataId;
                         Series_Output_Percent.Points.Add(sp);
                         break;
 
@@ -381,27 +381,27 @@ namespace LorleTixWifiController
                 {
                     case "Cook_Temp":
                         sp = new SeriesPoint(pt.CreateDate, pt.Value);
-                        sp.Tag = pt.CyberCookDataId;
+                        sp.Tag = pt.LorleTixCookDataId;
                         Series_Cook_Temp.Points.Add(sp);
                         break;
                     case "Food1_Temp":
                         sp = new SeriesPoint(pt.CreateDate, pt.Value);
-                        sp.Tag = pt.CyberCookDataId;
+                        sp.Tag = pt.LorleTixCookDataId;
                         Series_Food1_Temp.Points.Add(sp);
                         break;
                     case "Food2_Temp":
                         sp = new SeriesPoint(pt.CreateDate, pt.Value);
-                        sp.Tag = pt.CyberCookDataId;
+                        sp.Tag = pt.LorleTixCookDataId;
                         Series_Food2_Temp.Points.Add(sp);
                         break;
                     case "Food3_Temp":
                         sp = new SeriesPoint(pt.CreateDate, pt.Value);
-                        sp.Tag = pt.CyberCookDataId;
+                        sp.Tag = pt.LorleTixCookDataId;
                         Series_Food3_Temp.Points.Add(sp);
                         break;
                     case "Output_Percent":
                         sp = new SeriesPoint(pt.CreateDate, pt.Value);
-                        sp.Tag = pt.CyberCookDataId;
+                        sp.Tag = pt.LorleTixCookDataId;
                         Series_Output_Percent.Points.Add(sp);
                         break;
 
@@ -644,7 +644,7 @@ namespace LorleTixWifiController
 
         /// <summary>
         /// A right click without modifier keys stores the diagram position of the last hot-tracked
-        /// point in p, for use by the Add Notes item, and opens that menu. Nothing is stored or
+        /// point in diagramCoordinates, for use by the Add Notes item, and opens that menu. Nothing is stored or
         /// opened while the pit series is empty.
         /// </summary>
         private void chartControl1_MouseUp(object sender, MouseEventArgs e)
@@ -657,7 +657,7 @@ namespace LorleTixWifiController
                 // Determine if the mouse pointer is over the diagram area.
                 if (HitInfo.InDiagram)
                 { // Convert from screen to diagram coordinates.
-                    p = Diagram.PointToDiagram(new Point(HitInfo.HitPoint.X, HitInfo.HitPoint.Y));
+                    diagramCoordinates = Diagram.PointToDiagram(new Point(HitInfo.HitPoint.X, HitInfo.HitPoint.Y));
                     popupMenuAnnotate.ShowPopup(chartControl1.PointToScreen(e.Location));
                 }
             }
@@ -796,7 +796,7 @@ namespace LorleTixWifiController
         /// </summary>
         private void barButtonItemAddNotes_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            m_toolTipObject = FindSeriesPoint(Series_Cook_Temp, p.DateTimeArgument);
+            m_toolTipObject = FindSeriesPoint(Series_Cook_Temp, diagramCoordinates.DateTimeArgument);
             SetAnnotation(m_toolTipObject,
                 string.Format("Hello World {0}", m_toolTipObject.Tag));
         }
