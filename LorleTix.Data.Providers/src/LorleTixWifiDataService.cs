@@ -54,7 +54,7 @@ namespace LorleTix.Data.Providers
         public LorleTixCookSetCompType GetCurrentLorleTixCooksData()
         {
             //get latest modified setpoint values from device to return to client
-            var cs1 = new LorleTixCookSetCompType
+            return new LorleTixCookSetCompType
             {
                 Cook_Timer = Context.LorleTixCookSet.Cook_Timer,
                 EEAUTOFLUSH_0 = Context.LorleTixCookSet.EEAUTOFLUSH_0,
@@ -72,7 +72,6 @@ namespace LorleTix.Data.Providers
                 Food3_Temp = Context.Food3_Temp,
                 Pit_Temp = Context.Pit_Temp
             };
-            return cs1;
         }
 
 
@@ -82,8 +81,7 @@ namespace LorleTix.Data.Providers
             using (var ctx = new LorleTixWifiEntities())
             try
             {
-                IEnumerable<LorleTixCook> rslt;
-                rslt = from cook in ctx.LorleTixCooks.Select(cook => cook).ToList()
+                var rslt = from cook in ctx.LorleTixCooks.ToList()
                            select new LorleTixCook
                            {
                                CookName = cook.CookName,
@@ -105,7 +103,7 @@ namespace LorleTix.Data.Providers
             try
             {
                 //get latest modified setpoint values from device to return to client
-                var cs1 = new LorleTixCookSetCompType
+                return new LorleTixCookSetCompType
                     {
                         Cook_Timer = Context.LorleTixCookSet.Cook_Timer,
                         EEAUTOFLUSH_0 = Context.LorleTixCookSet.EEAUTOFLUSH_0,
@@ -119,9 +117,6 @@ namespace LorleTix.Data.Providers
                         Pit_Name = Context.LorleTixCookSet.Pit_Name,
                         Pit_Setpoint = Context.LorleTixCookSet.Pit_Setpoint
                     };
-
-                return cs1;
-
             }
             catch (Exception)
             {
@@ -173,7 +168,7 @@ namespace LorleTix.Data.Providers
 
 
                 //get latest modified setpoint values from device to return to client
-                var cs1 = new LorleTixCookSetCompType
+                return new LorleTixCookSetCompType
                     {
                         Cook_Timer = Context.LorleTixCookSet.Cook_Timer,
                         EEAUTOFLUSH_0 = Context.LorleTixCookSet.EEAUTOFLUSH_0,
@@ -187,9 +182,6 @@ namespace LorleTix.Data.Providers
                         Pit_Name = Context.LorleTixCookSet.Pit_Name,
                         Pit_Setpoint = Context.LorleTixCookSet.Pit_Setpoint
                     };
-
-                return cs1;
-
             }
             catch (Exception)
             {

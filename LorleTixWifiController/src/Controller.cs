@@ -92,7 +92,7 @@ namespace LorleTixWifiController
         /// <param name="value">Setting value</param>
         public static void UpdateSettings(string settingName, string value)
         {
-            int _status = LorleTixData.UpdateSetting(settingName, value);
+            LorleTixData.UpdateSetting(settingName, value);
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace LorleTixWifiController
         public static void UpdateLorleTixCookNotes(LorleTixCooks lorleTixCooks)
         {
 
-            int _status = LorleTixData.UpdateLorleTixCookNotes(lorleTixCooks); ;
+            LorleTixData.UpdateLorleTixCookNotes(lorleTixCooks);
 
         }
         /// <summary>
@@ -123,7 +123,7 @@ namespace LorleTixWifiController
         public static void UpdateLorleTixCookDataNotes(LorleTixCookData lorleTixCookData)
         {
 
-            int _status = LorleTixData.UpdateLorleTixCookDataNotes(lorleTixCookData); ;
+            LorleTixData.UpdateLorleTixCookDataNotes(lorleTixCookData);
 
         }
 
@@ -180,7 +180,7 @@ namespace LorleTixWifiController
         public static List<LorleTixCookData> GetCookDataReload(int cookId)
         {
             // Besides returning the records, this replaces Context.LorleTixCookCollection.
-            return Context.LorleTixCookCollection = LorleTixData.GetLorleTixCooksDataReload(cookId); ;
+            return Context.LorleTixCookCollection = LorleTixData.GetLorleTixCooksDataReload(cookId);
         }
 
         /// <summary>

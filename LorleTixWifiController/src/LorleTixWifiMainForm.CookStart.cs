@@ -54,7 +54,7 @@ namespace LorleTixWifiController
                             Context.AttemptConnectString = "Attempting to Connect";
                             Context.stopwatch.Restart();
 
-                            this.Text = String.Format("{0} {1} - {2}", "LorleTix Wifi Temperature Controller", Context.Version, cookForm.CookName);
+                            this.Text = String.Format("LorleTix Wifi Temperature Controller {0} - {1}", Context.Version, cookForm.CookName);
 
                             // The cook is created before polling so the first readings belong to
                             // it.
@@ -71,7 +71,7 @@ namespace LorleTixWifiController
                         // Reload only reloads the stored cook and redraws the chart. It leaves the
                         // buttons, timers and running state untouched and never polls the device.
                         case CookStartReloadRestart.Reload:
-                            this.Text = String.Format("{0} {1} - {2}", "LorleTix Wifi Temperature Controller", Context.Version, cookForm.RestartCookName);
+                            this.Text = String.Format("LorleTix Wifi Temperature Controller {0} - {1}", Context.Version, cookForm.RestartCookName);
                             Context.LorleTixCookCollection.Clear();
                             Context.LorleTixChartPointCollection.Clear();
                             chartControlDx1.ClearChart();
@@ -97,7 +97,7 @@ namespace LorleTixWifiController
                             Context.LorleTixChartPointCollection.Clear();
                             chartControlDx1.ClearChart();
 
-                            this.Text = String.Format("{0} {1} - {2}", "LorleTix Wifi Temperature Controller", Context.Version, cookForm.RestartCookName);
+                            this.Text = String.Format("LorleTix Wifi Temperature Controller {0} - {1}", Context.Version, cookForm.RestartCookName);
                             Controller.ReStartCook(cookForm.RestartCookName, cookForm.SelectedCookId);
                             Controller.ReloadContext();
                             using (ResizeableWaitDialog ss = new ResizeableWaitDialog("Please Wait", "Loading Data...", this))
@@ -126,7 +126,6 @@ namespace LorleTixWifiController
 
         async private void barIpAddress_ItemClick(object sender, ItemClickEventArgs e)
         {
-            string url = String.Format("http://{0}/status.xml", Context.IpAddress);
             await Controller.GetStatusContext(false);
             await Controller.GetSetpointContext(true);
         }

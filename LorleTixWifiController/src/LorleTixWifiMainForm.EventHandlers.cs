@@ -247,7 +247,6 @@ namespace LorleTixWifiController
 
         private void gridViewSavedCooks_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e)
         {
-            var view = sender as DevExpress.XtraGrid.Views.Base.ColumnView;
             if (e.Column.FieldName == "Timer_Curr")
             {
             }
@@ -264,7 +263,7 @@ namespace LorleTixWifiController
                 // With no cook selected the id falls back to 0.
                 int cookid = DataHelper.SafeReadObject<int>(gridLookUpEditLorleTixCooks.EditValue, 0);
 
-                int result = Controller.DeleteLorleTixCooks(cookid);
+                Controller.DeleteLorleTixCooks(cookid);
 
                 lorleTixCooksBindingSource.DataSource = Controller.GetLorleTixCooks();
                 // The cook data grid is emptied because the deleted cook's rows no longer belong
@@ -322,9 +321,8 @@ namespace LorleTixWifiController
 
         private void gridViewSavedCooks_RowUpdated(object sender, DevExpress.XtraGrid.Views.Base.RowObjectEventArgs e)
         {
-            var item = e.Row;
             // The cast assumes grid rows are LorleTixCookData; any other row type throws.
-            Controller.UpdateLorleTixCookDataNotes((LorleTixCookData)item);
+            Controller.UpdateLorleTixCookDataNotes((LorleTixCookData)e.Row);
         }
 
         private void btnSaveNotes_Click(object sender, EventArgs e)

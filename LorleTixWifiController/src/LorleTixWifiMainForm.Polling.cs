@@ -32,7 +32,7 @@ namespace LorleTixWifiController
                 wcfService = new LorleTixWifiService();
             }
 
-            Text = $"{"LorleTix Wifi Temperature Controller"} {Context.Version}";
+            Text = $"LorleTix Wifi Temperature Controller {Context.Version}";
 
             // This matches the running-state panel's background to the active skin's control
             // colour.
@@ -100,9 +100,9 @@ namespace LorleTixWifiController
                                 if (ckAlarmPit.Checked)
                                 {
                                     var pit_setpoint =
-                                        Convert.ToInt32(DataHelper.SafeReadObject(txtPit_Setpoint.EditValue, -1));
+                                        DataHelper.SafeReadObject(txtPit_Setpoint.EditValue, -1);
                                     var pit_offset =
-                                        Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmPitOffset.EditValue, -1));
+                                        DataHelper.SafeReadObject(txtAlarmPitOffset.EditValue, -1);
                                     // The pit alarm runs only while the reading sits inside
                                     // setpoint ± offset, both ends included. For example, setpoint
                                     // 225 and offset 5 enable it from 220 to 230. An unreadable
@@ -122,7 +122,7 @@ namespace LorleTixWifiController
                                 //Food 1 Temp Offset
                                 if (ckAlarmFood1.Checked)
                                 {
-                                    var food1_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood1Offset.EditValue, -1));
+                                    var food1_offset = DataHelper.SafeReadObject(txtAlarmFood1Offset.EditValue, -1);
                                     // Food alarms compare the probe reading only with the value in
                                     // the offset box. The alarm turns on once the reading reaches
                                     // that value, with no setpoint involved. When the checkbox is
@@ -141,7 +141,7 @@ namespace LorleTixWifiController
                                 //Food 2 Temp Offset
                                 if (ckAlarmFood2.Checked)
                                 {
-                                    var food2_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood2Offset.EditValue, -1));
+                                    var food2_offset = DataHelper.SafeReadObject(txtAlarmFood2Offset.EditValue, -1);
                                     if (Context.LorleTixCookData.Food2_Temp >= food2_offset)
                                     {
                                         timerAlarmFood2.Enabled = true;
@@ -155,7 +155,7 @@ namespace LorleTixWifiController
                                 //Food 3 Temp Offset
                                 if (ckAlarmFood3.Checked)
                                 {
-                                    var food3_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood3Offset.EditValue, -1));
+                                    var food3_offset = DataHelper.SafeReadObject(txtAlarmFood3Offset.EditValue, -1);
                                     if (Context.LorleTixCookData.Food3_Temp >= food3_offset)
                                     {
                                         timerAlarmFood3.Enabled = true;
@@ -175,9 +175,9 @@ namespace LorleTixWifiController
                             if (ckAlarmPit.Checked)
                             {
                                 var pit_setpoint =
-                                    Convert.ToInt32(DataHelper.SafeReadObject(txtPit_Setpoint.EditValue, -1));
+                                    DataHelper.SafeReadObject(txtPit_Setpoint.EditValue, -1);
                                 var pit_offset =
-                                    Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmPitOffset.EditValue, -1));
+                                    DataHelper.SafeReadObject(txtAlarmPitOffset.EditValue, -1);
                                 if (Context.LorleTixCookData.Pit_Temp >= pit_setpoint - pit_offset &&
                                     Context.LorleTixCookData.Pit_Temp <= pit_setpoint + pit_offset)
                                 {
@@ -192,7 +192,7 @@ namespace LorleTixWifiController
                             //Food 1 Temp Offset
                             if (ckAlarmFood1.Checked)
                             {
-                                var food1_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood1Offset.EditValue, -1));
+                                var food1_offset = DataHelper.SafeReadObject(txtAlarmFood1Offset.EditValue, -1);
                                 if (Context.LorleTixCookData.Food1_Temp >= food1_offset)
                                 {
                                     timerAlarmFood1.Enabled = true;
@@ -206,7 +206,7 @@ namespace LorleTixWifiController
                             //Food 2 Temp Offset
                             if (ckAlarmFood2.Checked)
                             {
-                                var food2_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood2Offset.EditValue, -1));
+                                var food2_offset = DataHelper.SafeReadObject(txtAlarmFood2Offset.EditValue, -1);
                                 if (Context.LorleTixCookData.Food2_Temp >= food2_offset)
                                 {
                                     timerAlarmFood2.Enabled = true;
@@ -220,7 +220,7 @@ namespace LorleTixWifiController
                             //Food 3 Temp Offset
                             if (ckAlarmFood3.Checked)
                             {
-                                var food3_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood3Offset.EditValue, -1));
+                                var food3_offset = DataHelper.SafeReadObject(txtAlarmFood3Offset.EditValue, -1);
                                 if (Context.LorleTixCookData.Food3_Temp >= food3_offset)
                                 {
                                     timerAlarmFood3.Enabled = true;
@@ -246,9 +246,9 @@ namespace LorleTixWifiController
                                 if (ckAlarmPit.Checked)
                                 {
                                     var pit_setpoint =
-                                        Convert.ToInt32(DataHelper.SafeReadObject(txtPit_Setpoint.EditValue, -1));
+                                        DataHelper.SafeReadObject(txtPit_Setpoint.EditValue, -1);
                                     var pit_offset =
-                                        Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmPitOffset.EditValue, -1));
+                                        DataHelper.SafeReadObject(txtAlarmPitOffset.EditValue, -1);
                                     if (Context.LorleTixCookData.Pit_Temp >= pit_setpoint - pit_offset &&
                                         Context.LorleTixCookData.Pit_Temp <= pit_setpoint + pit_offset)
                                     {
@@ -263,7 +263,7 @@ namespace LorleTixWifiController
                                 //Food 1 Temp Offset
                                 if (ckAlarmFood1.Checked)
                                 {
-                                    var food1_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood1Offset.EditValue, -1));
+                                    var food1_offset = DataHelper.SafeReadObject(txtAlarmFood1Offset.EditValue, -1);
                                     if (Context.LorleTixCookData.Food1_Temp >= food1_offset)
                                     {
                                         timerAlarmFood1.Enabled = true;
@@ -277,7 +277,7 @@ namespace LorleTixWifiController
                                 //Food 2 Temp Offset
                                 if (ckAlarmFood2.Checked)
                                 {
-                                    var food2_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood2Offset.EditValue, -1));
+                                    var food2_offset = DataHelper.SafeReadObject(txtAlarmFood2Offset.EditValue, -1);
                                     if (Context.LorleTixCookData.Food2_Temp >= food2_offset)
                                     {
                                         timerAlarmFood2.Enabled = true;
@@ -291,7 +291,7 @@ namespace LorleTixWifiController
                                 //Food 3 Temp Offset
                                 if (ckAlarmFood3.Checked)
                                 {
-                                    var food3_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood3Offset.EditValue, -1));
+                                    var food3_offset = DataHelper.SafeReadObject(txtAlarmFood3Offset.EditValue, -1);
                                     if (Context.LorleTixCookData.Food3_Temp >= food3_offset)
                                     {
                                         timerAlarmFood3.Enabled = true;
@@ -311,9 +311,9 @@ namespace LorleTixWifiController
                             if (ckAlarmPit.Checked)
                             {
                                 var pit_setpoint =
-                                    Convert.ToInt32(DataHelper.SafeReadObject(txtPit_Setpoint.EditValue, -1));
+                                    DataHelper.SafeReadObject(txtPit_Setpoint.EditValue, -1);
                                 var pit_offset =
-                                    Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmPitOffset.EditValue, -1));
+                                    DataHelper.SafeReadObject(txtAlarmPitOffset.EditValue, -1);
                                 if (Context.LorleTixCookData.Pit_Temp >= pit_setpoint - pit_offset &&
                                     Context.LorleTixCookData.Pit_Temp <= pit_setpoint + pit_offset)
                                 {
@@ -328,7 +328,7 @@ namespace LorleTixWifiController
                             //Food 1 Temp Offset
                             if (ckAlarmFood1.Checked)
                             {
-                                var food1_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood1Offset.EditValue, -1));
+                                var food1_offset = DataHelper.SafeReadObject(txtAlarmFood1Offset.EditValue, -1);
                                 if (Context.LorleTixCookData.Food1_Temp >= food1_offset)
                                 {
                                     timerAlarmFood1.Enabled = true;
@@ -342,7 +342,7 @@ namespace LorleTixWifiController
                             //Food 2 Temp Offset
                             if (ckAlarmFood2.Checked)
                             {
-                                var food2_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood2Offset.EditValue, -1));
+                                var food2_offset = DataHelper.SafeReadObject(txtAlarmFood2Offset.EditValue, -1);
                                 if (Context.LorleTixCookData.Food2_Temp >= food2_offset)
                                 {
                                     timerAlarmFood2.Enabled = true;
@@ -356,7 +356,7 @@ namespace LorleTixWifiController
                             //Food 3 Temp Offset
                             if (ckAlarmFood3.Checked)
                             {
-                                var food3_offset = Convert.ToInt32(DataHelper.SafeReadObject(txtAlarmFood3Offset.EditValue, -1));
+                                var food3_offset = DataHelper.SafeReadObject(txtAlarmFood3Offset.EditValue, -1);
                                 if (Context.LorleTixCookData.Food3_Temp >= food3_offset)
                                 {
                                     timerAlarmFood3.Enabled = true;

@@ -325,18 +325,18 @@ namespace LorleTixWifiController
         }
 
         /// <summary>
-        /// Only state indices 3 and 1 respond to a click: 3 sets Red and 1 sets Green, and
+        /// Only the Green and Red states respond to a click: Green sets Red and Red sets Green, and
         /// any other index is left alone. The index is always written back from the enum value, so
         /// the indicator and Context.RunningState agree.
         /// </summary>
         private void gcRunningState_Click(object sender, EventArgs e)
         {
-            if (sicRunningState.StateIndex == 3)
+            if (sicRunningState.StateIndex == (int)RunningStateColor.Green)
             {
                 Context.RunningState = RunningStateColor.Red;
                 sicRunningState.StateIndex = (int)Context.RunningState;
             }
-            else if (sicRunningState.StateIndex == 1)
+            else if (sicRunningState.StateIndex == (int)RunningStateColor.Red)
             {
                 Context.RunningState = RunningStateColor.Green;
                 sicRunningState.StateIndex = (int)Context.RunningState;

@@ -319,7 +319,7 @@ namespace LorleTixWifiController
             if (!base.DesignMode)
             {
                 progressBarControl1.Position = (int)Context.LorleTixCookData.Output_Percent;
-                this.labelControlFanOutput.Text = string.Format("Fan Output {0}%", Convert.ToString((int)Context.LorleTixCookData.Output_Percent));
+                this.labelControlFanOutput.Text = string.Format("Fan Output {0}%", (int)Context.LorleTixCookData.Output_Percent);
                 SetScaleNeedleValues();
             }
             waiting = false;
@@ -418,7 +418,7 @@ namespace LorleTixWifiController
             if (!base.DesignMode)
             {
                 progressBarControl1.Position = (int)Context.LorleTixCookData.Output_Percent;
-                this.labelControlFanOutput.Text = string.Format("Fan Output {0}%", Convert.ToString((int)Context.LorleTixCookData.Output_Percent));
+                this.labelControlFanOutput.Text = string.Format("Fan Output {0}%", (int)Context.LorleTixCookData.Output_Percent);
 
                 SetScaleNeedleValues();
             }
@@ -437,13 +437,11 @@ namespace LorleTixWifiController
 
         /// <summary>
         /// Returns the left x that centers an item of the given width on startX. Width is halved in
-        /// integer division before the decimal conversion, so Round has nothing left to round:
-        /// width 61 with startX 93 gives 93 − 30 = 63.
+        /// integer division: width 61 with startX 93 gives 93 − 30 = 63.
         /// </summary>
         private Point CalcAdjX(int width, int startX, int y)
         {
-            decimal half_width = width / 2;
-            return new Point(startX - (int)Math.Round(half_width), y);
+            return new Point(startX - width / 2, y);
         }
 
         /// <summary>
@@ -502,7 +500,7 @@ namespace LorleTixWifiController
             else
             {
                 progressBarControl1.Position = 0;
-                labelControlFanOutput.Text = string.Format("Fan Output {0}%", Convert.ToString(0));
+                labelControlFanOutput.Text = string.Format("Fan Output {0}%", 0);
                 arcScaleNeedleComponentPit.Value = 0;
                 arcScaleNeedleComponentFood1.Value = 0;
                 arcScaleNeedleComponentFood2.Value = 0;
@@ -615,14 +613,6 @@ namespace LorleTixWifiController
         {
             ChartHitInfo hitInfo = chartControl1.CalcHitInfo(e.X, e.Y);
             SeriesPoint sp = hitInfo.SeriesPoint;
-            if (hitInfo.InDiagram)
-            {
-                SwiftPlotDiagram Diagram = chartControl1.Diagram as SwiftPlotDiagram;
-                if (Diagram != null)
-                {
-                    var coordinates = Diagram.PointToDiagram(new Point(e.X, e.Y));
-                }
-            }
             if (sp != null)
             {
                 chartControl1.Cursor = Cursors.Hand;

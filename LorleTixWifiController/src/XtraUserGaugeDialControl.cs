@@ -20,10 +20,10 @@ namespace LorleTixWifiController
         /// </summary>
         public void UpdateGauges()
         {
-            arcScaleNeedleComponentPit.Value = (float)Context.LorleTixCookData.Pit_Temp;
-            arcScaleNeedleComponentFood1.Value = (float)Context.LorleTixCookData.Food1_Temp;
-            arcScaleNeedleComponentFood2.Value = (float)Context.LorleTixCookData.Food2_Temp;
-            arcScaleNeedleComponentFood3.Value = (float)Context.LorleTixCookData.Food3_Temp;
+            arcScaleNeedleComponentPit.Value = Context.LorleTixCookData.Pit_Temp;
+            arcScaleNeedleComponentFood1.Value = Context.LorleTixCookData.Food1_Temp;
+            arcScaleNeedleComponentFood2.Value = Context.LorleTixCookData.Food2_Temp;
+            arcScaleNeedleComponentFood3.Value = Context.LorleTixCookData.Food3_Temp;
             
         }
 
@@ -33,8 +33,7 @@ namespace LorleTixWifiController
         /// </summary>
         private Point CalcAdjX(int width, int startX, int y)
         {
-            decimal width2 = (decimal)(width / 2);
-            return new Point(startX - (int)Math.Round(width2), y);
+            return new Point(startX - width / 2, y);
         }
 
         public void SetChartInfo()
@@ -76,27 +75,27 @@ namespace LorleTixWifiController
             // Ranges[0] is the green band and Ranges[1] the red one, in the order the designer
             // adds them. The setpoint is their shared edge, and 350 matches each scale's MaxValue.
             arcScaleComponentPit.Ranges[0].StartValue = 0;
-            arcScaleComponentPit.Ranges[0].EndValue = (float)Context.Pit_Setpoint;
-            arcScaleComponentPit.Ranges[1].StartValue = (float)Context.Pit_Setpoint;
+            arcScaleComponentPit.Ranges[0].EndValue = Context.Pit_Setpoint;
+            arcScaleComponentPit.Ranges[1].StartValue = Context.Pit_Setpoint;
             arcScaleComponentPit.Ranges[1].EndValue = 350;
 
             
             
             arcScaleComponentFood1.Ranges[0].StartValue = 0;
-            arcScaleComponentFood1.Ranges[0].EndValue = (float)Context.Food1_Setpoint;
-            arcScaleComponentFood1.Ranges[1].StartValue = (float)Context.Food1_Setpoint;
+            arcScaleComponentFood1.Ranges[0].EndValue = Context.Food1_Setpoint;
+            arcScaleComponentFood1.Ranges[1].StartValue = Context.Food1_Setpoint;
             arcScaleComponentFood1.Ranges[1].EndValue = 350;
             
              
             arcScaleComponentFood2.Ranges[0].StartValue = 0;
-            arcScaleComponentFood2.Ranges[0].EndValue = (float)Context.Food2_Setpoint;
-            arcScaleComponentFood2.Ranges[1].StartValue = (float)Context.Food2_Setpoint;
+            arcScaleComponentFood2.Ranges[0].EndValue = Context.Food2_Setpoint;
+            arcScaleComponentFood2.Ranges[1].StartValue = Context.Food2_Setpoint;
             arcScaleComponentFood2.Ranges[1].EndValue = 350;
 
                 
             arcScaleComponentFood3.Ranges[0].StartValue = 0;
-            arcScaleComponentFood3.Ranges[0].EndValue = (float)Context.Food3_Setpoint;
-            arcScaleComponentFood3.Ranges[1].StartValue = (float)Context.Food3_Setpoint;
+            arcScaleComponentFood3.Ranges[0].EndValue = Context.Food3_Setpoint;
+            arcScaleComponentFood3.Ranges[1].StartValue = Context.Food3_Setpoint;
             arcScaleComponentFood3.Ranges[1].EndValue = 350;
         }
     }

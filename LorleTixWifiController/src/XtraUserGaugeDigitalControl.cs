@@ -75,11 +75,9 @@ namespace LorleTixWifiController
         /// </summary>
         private System.Drawing.Point CalcAdjX(int width, int startX, int y)
         {
-            // width / 2 is integer division, so an odd width loses its half before rounding: width
-            // 45 gives 22, and at startX 285 the label starts at x 263.
-            decimal dividand = width / 2;
-
-            return new System.Drawing.Point(startX - Convert.ToInt32(Math.Round(dividand)), y);
+            // width / 2 is integer division, so an odd width loses its half: width 45 gives 22,
+            // and at startX 285 the label starts at x 263.
+            return new System.Drawing.Point(startX - width / 2, y);
         }
         /// <summary>
         /// Initialisation des libelles sous les jauges
